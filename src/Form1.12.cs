@@ -7,8 +7,6 @@ using MetroFramework.Controls;
 using MetroFramework.Forms;
 using MetroFramework.Components;
 using Microsoft.Win32;
-using MetroFramework.Drawing;
-using MetroFramework.Interfaces;
 using Microsoft.VisualBasic;
 
 namespace PES_2017_Player_Editor

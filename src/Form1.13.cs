@@ -11,7 +11,6 @@ using Microsoft.VisualBasic;
 using MetroFramework.Forms;
 using MetroFramework;
 using MetroFramework.Controls;
-using MetroFramework.Drawing;
 using MetroFramework.Components;
 using App.Holders;
 
@@ -126,6 +125,7 @@ namespace PES_2017_Player_Editor
                     this.codeTextBox.Text = Encoding.UTF8.GetString(nameBuffer);
                     name = this.codeTextBox.Text;
                     this.playerListView.Items[row].SubItems[1].Text = name;
+                    this.resultsList.Items.Add(name);
                     this.nameTextBox.Text = this.playerListView.Items.Count.ToString();
                     row++;
                     offset += 192L;
@@ -155,6 +155,7 @@ namespace PES_2017_Player_Editor
             this.playerListView.Items[0].Selected = true;
             this.playerListView.Select();
             this.playerListView.Enabled = true;
+            this.resultsList.Enabled = true;
 
             if (this.modeComboBox.SelectedIndex == 0)
             {

@@ -153,12 +153,12 @@ namespace PES_2017_Player_Editor
         {
             // The converted bytes are built before the copy, so they come from the unmodified
             // source file.
-            byte[] bytes = ProcessFileData(File.ReadAllBytes(Path.Combine(Application.StartupPath, StringResources.Get(9435))));
+            byte[] bytes = ProcessFileData(File.ReadAllBytes(Application.StartupPath + StringResources.Get(9435)));
             // Overwrite is allowed, so an earlier output file is replaced.
-            File.Copy(Path.Combine(Application.StartupPath, StringResources.Get(9435)), Path.Combine(Application.StartupPath, StringResources.Get(9648)), true);
+            File.Copy(Application.StartupPath + StringResources.Get(9435), Application.StartupPath + StringResources.Get(9648), true);
             try
             {
-                File.WriteAllBytes(Path.Combine(Application.StartupPath, StringResources.Get(9648)), bytes);
+                File.WriteAllBytes(Application.StartupPath + StringResources.Get(9648), bytes);
                 // Only mode indexes 0 and 1 show a message. Any other mode saves silently.
                 if (modeComboBox.SelectedIndex == 0)
                 {

@@ -101,7 +101,7 @@ namespace PES_2017_Player_Editor
 
         private void ShowStats(object sender, EventArgs e)
         {
-            PSDStats MS = new PSDStats();
+            SettingsForm MS = new SettingsForm();
             MS.Show();
         }
 

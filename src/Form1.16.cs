@@ -51,9 +51,9 @@ namespace PES_2017_Player_Editor
 
                 try
                 {
-                    if (File.Exists(Path.Combine(Application.StartupPath, StringResources.Get(10797), toPath)))
+                    if (!Directory.Exists(Path.Combine(Application.StartupPath, StringResources.Get(10797))))
                     {
-                        Directory.CreateDirectory(Path.Combine(Application.StartupPath, StringResources.Get(10797), toPath));
+                        Directory.CreateDirectory(Path.Combine(Application.StartupPath, StringResources.Get(10797)));
                     }
                 }
                 catch (Exception)
@@ -108,8 +108,8 @@ namespace PES_2017_Player_Editor
             // imported.
             files.Multiselect = true;
 
-            if (Directory.Exists(Application.StartupPath + StringResources.Get(10797)))
-                files.InitialDirectory = Application.StartupPath + StringResources.Get(10797);
+            if (Directory.Exists(Path.Combine(Application.StartupPath, StringResources.Get(10797))))
+                files.InitialDirectory = Path.Combine(Application.StartupPath, StringResources.Get(10797));
             if (files.ShowDialog() == DialogResult.OK)
             {
                     string fromPath = files.FileName;
@@ -152,7 +152,7 @@ namespace PES_2017_Player_Editor
 
                     br.Close();
 
-                    ReloadPlayerList(sender, e);
+                    ReloadPlayers(headerLabel.Text, playerListView);
 
                     // After the reload, the list must still have a selected row, or
                     // SelectedIndices[0] throws.

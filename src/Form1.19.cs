@@ -43,6 +43,20 @@ namespace PES_2017_Player_Editor
 		{
 			try
 			{
+				using (MemoryStream stream = new MemoryStream(File.ReadAllBytes(path)))
+				{
+					foreach (ListViewItem item in lvRoster.Items)
+					{
+						for (int col = 1; col <= 2; col++)
+						{
+							byte[] nameBuffer = new byte[23];
+							stream.Position = item.Index * 192 + (col == 1 ? 144 : 98);
+							stream.Read(nameBuffer, 0, 23);
+							codeTextBox.Text = Encoding.UTF8.GetString(nameBuffer);
+							item.SubItems[col].Text = codeTextBox.Text;
+						}
+					}
+				}
 			}
 			catch
 			{

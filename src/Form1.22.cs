@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using Countriess;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.Tar;
+using App.Holders;
 
 
 namespace PES_2017_Player_Editor
@@ -43,11 +43,11 @@ namespace PES_2017_Player_Editor
                 SaveToFile(sender, EventArgs.Empty);
                 if (modeComboBox.SelectedIndex == 0)
                 {
-                    DialogResult msginfo = MessageBox.Show(this, Program.si18n[12180], Program.si18n[11804], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    DialogResult msginfo = MessageBox.Show(this, StringResources.Get(12180), StringResources.Get(11804), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 if (modeComboBox.SelectedIndex == 1)
                 {
-                    DialogResult msginfo = MessageBox.Show(this, Program.si18n[12251], Program.si18n[11906], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    DialogResult msginfo = MessageBox.Show(this, StringResources.Get(12251), StringResources.Get(11906), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 if (modeComboBox.SelectedIndex == 0)
@@ -67,11 +67,11 @@ namespace PES_2017_Player_Editor
                 // above.
                 if (modeComboBox.SelectedIndex == 0)
                 {
-                    DialogResult exty = MessageBox.Show(this, Program.si18n[12318], Program.si18n[11804], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    DialogResult exty = MessageBox.Show(this, StringResources.Get(12318), StringResources.Get(11804), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 if (modeComboBox.SelectedIndex == 1)
                 {
-                    DialogResult exty = MessageBox.Show(this, Program.si18n[12373], Program.si18n[11906], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    DialogResult exty = MessageBox.Show(this, StringResources.Get(12373), StringResources.Get(11906), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         }

@@ -17,38 +17,12 @@ namespace PES_2017_Player_Editor
         /// fields below. The order they are processed in follows the method body, not the order
         /// they are declared in.
         /// </summary>
-        private NumericUpDown RatingSpinner1;
-        private NumericUpDown RatingSpinner2;
-        private NumericUpDown RatingSpinner3;
-        private NumericUpDown RatingSpinner4;
-        private NumericUpDown RatingSpinner5;
-        private NumericUpDown numColorSpinnerTwo;
-        private NumericUpDown firstUpDown;
-        private NumericUpDown minSpeedValue;
-        private NumericUpDown numericUpDown20;
-        private NumericUpDown fourthUpDown;
-        private NumericUpDown fifthUpDown;
-        private NumericUpDown numericUpDown23;
-        private NumericUpDown RatingSpinner6;
-        private NumericUpDown RatingSpinner7;
-        private NumericUpDown RatingUpDown1;
-        private NumericUpDown RatingUpDown2;
-        private NumericUpDown RatingUpDown3;
-        private NumericUpDown RatingUpDown4;
-        private NumericUpDown RatingUpDown5;
-        private NumericUpDown RatingUpDown6;
-        private NumericUpDown numericUpDown32;
-        private NumericUpDown numColorSpinnerOne;
-        private NumericUpDown RatingUpDown7;
-        private NumericUpDown numericUpDown44;
         /// <summary>
         /// The amount read by every step of ValidateStats_Click. That method never writes to it.
         /// </summary>
-        private NumericUpDown limitBox;
         /// <summary>
         /// Read only by ApplyStarRating_Click, through StarControlAccessor.
         /// </summary>
-        private QuatenoStarControl starControl;
 
         /// <summary>
         /// Runs the same check-then-write step on twenty-one rating fields in a fixed order. Each

@@ -11,7 +11,6 @@ using System.Drawing;
 using Image = System.Drawing.Image;
 using Countriess;
 using System.Drawing.Imaging;
-using static PES_2017_Player_Editor.Form1.camera;
 using static System.Windows.Forms.ListBox;
 using MetroFramework.Components;
 using System.Linq.Expressions;

@@ -23,7 +23,7 @@ namespace PES_2017_Player_Editor
             FileStream fileStream = File.OpenRead(dataFile);
             using (BinaryReader binaryReader = new BinaryReader(fileStream))
             {
-                string language = My.MySettings.Default.Language.ToString();
+                string language = Properties.Settings.Default.Language.ToString();
                 bool firstLanguage = language == StringResources.Get(1);
                 // Only settings keys 1 and 4 load names. Any other language leaves both lists
                 // empty, but the data file has still been opened, so a missing file throws either
@@ -63,7 +63,7 @@ namespace PES_2017_Player_Editor
 
             // The theme uses the same keys, 1 and 4, as the language. Any other value leaves the
             // style manager's theme as it was.
-            string theme = My.MySettings.Default.Theme.ToString();
+            string theme = Properties.Settings.Default.ThemeMode2.ToString();
             if (theme == StringResources.Get(1))
             {
                 this.styleManager.Theme = MetroThemeStyle.Light;
@@ -73,7 +73,7 @@ namespace PES_2017_Player_Editor
                 this.styleManager.Theme = MetroThemeStyle.Dark;
             }
 
-            string style = My.MySettings.Default.Style.ToString();
+            string style = Properties.Settings.Default.ThemeColor.ToString();
             // Black and White both colour label03 black. Only the styles from Blue onward set the
             // star fill. Only Lime, Orange, Magenta, Purple, Red and Yellow give dataLoader its
             // own accent. An unmatched style changes nothing.
@@ -111,7 +111,7 @@ namespace PES_2017_Player_Editor
                 this.starControl.FillColor = MetroColors.Lime;
                 this.dataLoader.AccentColor = Color.FromArgb(142, 188, 0);
                 // The fade colour has the same RGB as the accent at alpha 80, about 31% opacity.
-                this.dataLoader.AccentFadeColor = Color.FromArgb(80, 142, 188, 0);
+                this.dataLoader.NeedleColor = Color.FromArgb(80, 142, 188, 0);
             }
             else if (style == StringResources.Get(22))
             {
@@ -125,7 +125,7 @@ namespace PES_2017_Player_Editor
                 this.label03.ForeColor = MetroColors.Orange;
                 this.starControl.FillColor = MetroColors.Orange;
                 this.dataLoader.AccentColor = Color.FromArgb(243, 119, 53);
-                this.dataLoader.AccentFadeColor = Color.FromArgb(80, 243, 119, 53);
+                this.dataLoader.NeedleColor = Color.FromArgb(80, 243, 119, 53);
             }
             else if (style == StringResources.Get(28))
             {
@@ -145,7 +145,7 @@ namespace PES_2017_Player_Editor
                 this.label03.ForeColor = MetroColors.Magenta;
                 this.starControl.FillColor = MetroColors.Magenta;
                 this.dataLoader.AccentColor = Color.FromArgb(255, 0, 148);
-                this.dataLoader.AccentFadeColor = Color.FromArgb(80, 255, 0, 148);
+                this.dataLoader.NeedleColor = Color.FromArgb(80, 255, 0, 148);
             }
             else if (style == StringResources.Get(41))
             {
@@ -153,7 +153,7 @@ namespace PES_2017_Player_Editor
                 this.label03.ForeColor = MetroColors.Purple;
                 this.starControl.FillColor = MetroColors.Purple;
                 this.dataLoader.AccentColor = Color.FromArgb(124, 65, 153);
-                this.dataLoader.AccentFadeColor = Color.FromArgb(80, 124, 65, 153);
+                this.dataLoader.NeedleColor = Color.FromArgb(80, 124, 65, 153);
             }
             else if (style == StringResources.Get(46))
             {
@@ -161,7 +161,7 @@ namespace PES_2017_Player_Editor
                 this.label03.ForeColor = MetroColors.Red;
                 this.starControl.FillColor = MetroColors.Red;
                 this.dataLoader.AccentColor = Color.FromArgb(209, 17, 65);
-                this.dataLoader.AccentFadeColor = Color.FromArgb(80, 209, 17, 65);
+                this.dataLoader.NeedleColor = Color.FromArgb(80, 209, 17, 65);
             }
             else if (style == StringResources.Get(51))
             {
@@ -169,7 +169,7 @@ namespace PES_2017_Player_Editor
                 this.label03.ForeColor = MetroColors.Yellow;
                 this.starControl.FillColor = MetroColors.Yellow;
                 this.dataLoader.AccentColor = Color.FromArgb(255, 196, 37);
-                this.dataLoader.AccentFadeColor = Color.FromArgb(80, 255, 196, 37);
+                this.dataLoader.NeedleColor = Color.FromArgb(80, 255, 196, 37);
             }
 
             // This must come after the theme and style above are set. The dark check below reads
@@ -199,8 +199,8 @@ namespace PES_2017_Player_Editor
 
             // Both fonts are 10 pt. They are built once from embedded font data and kept in fields
             // for reuse.
-            this.ROBOTO_MEDIUM_12 = new Font(this.LoadFontFamily(Resources.RobotoMedium), 10f);
-            this.ROBOTO_BOLD_12 = new Font(this.LoadFontFamily(Resources.RobotoBold), 10f);
+            this.ROBOTO_MEDIUM_12 = new Font(this.LoadFontFamily(Resources2.F_regular), 10f);
+            this.ROBOTO_BOLD_12 = new Font(this.LoadFontFamily(Resources2.F_bold), 10f);
             this.resultsList.Font = this.ROBOTO_MEDIUM_12;
             this.mainMenuStrip.Font = this.ROBOTO_MEDIUM_12;
             this.statusLabel.Text = "";
@@ -215,7 +215,7 @@ namespace PES_2017_Player_Editor
             this.modeComboBox.Items.Add(StringResources.Get(2267));
             // For an unmatched language the index stays -1. No text table is picked, and the
             // designer texts remain.
-            string selectedLanguage = My.MySettings.Default.Language.ToString();
+            string selectedLanguage = Properties.Settings.Default.Language.ToString();
             if (selectedLanguage == StringResources.Get(1))
             {
                 this.modeComboBox.SelectedIndex = 0;

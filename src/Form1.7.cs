@@ -12,7 +12,6 @@ namespace PES_2017_Player_Editor
 {
     public partial class Form1 : MetroForm
     {
-        private NumericUpDown firstUpDown;
 
         /// <summary>
         /// Maps the value in firstUpDown to one of six text colours: 95 and up, 90 to 94, 80 to 89,
@@ -61,7 +60,6 @@ namespace PES_2017_Player_Editor
             a.ForeColor = t;
         }
 
-        private NumericUpDown minSpeedValue;
 
         /// <summary>
         /// Uses the same six bands and colours as OnFirstValueChanged, applied to minSpeedValue.
@@ -98,7 +96,6 @@ namespace PES_2017_Player_Editor
             a.ForeColor = t;
         }
 
-        private NumericUpDown numericUpDown20;
 
         /// <summary>
         /// Uses the same bands and colours as OnFirstValueChanged, applied to numericUpDown20.
@@ -134,7 +131,6 @@ namespace PES_2017_Player_Editor
             a.ForeColor = t;
         }
 
-        private NumericUpDown fourthUpDown;
 
         /// <summary>
         /// Uses the same bands and colours as OnFirstValueChanged, applied to fourthUpDown.
@@ -170,7 +166,6 @@ namespace PES_2017_Player_Editor
             a.ForeColor = t;
         }
 
-        private NumericUpDown fifthUpDown;
 
         /// <summary>
         /// Uses the same bands and colours as OnFirstValueChanged, applied to fifthUpDown.
@@ -206,7 +201,6 @@ namespace PES_2017_Player_Editor
             a.ForeColor = t;
         }
 
-        private NumericUpDown numericUpDown23;
 
         /// <summary>
         /// Uses the same bands and colours as OnFirstValueChanged, applied to numericUpDown23.
@@ -242,7 +236,6 @@ namespace PES_2017_Player_Editor
             a.ForeColor = t;
         }
 
-        private NumericUpDown numericUpDown32;
 
         /// <summary>
         /// Uses the same bands and colours as OnFirstValueChanged, applied to numericUpDown32.

@@ -14,14 +14,6 @@ namespace PES_2017_Player_Editor
 
     public partial class Form1 : MetroForm
     {
-        private NumericUpDown RatingSpinner1;
-        private NumericUpDown RatingSpinner2;
-        private NumericUpDown RatingSpinner3;
-        private NumericUpDown RatingSpinner4;
-        private NumericUpDown RatingSpinner5;
-        private NumericUpDown RatingSpinner6;
-        private NumericUpDown RatingSpinner7;
-        private Button HighlightButton;
 
         /// <summary>
         /// The same six bands and colours repeat in all seven spinner handlers, so a change to a

@@ -18,9 +18,6 @@ namespace PES_2017_Player_Editor
 {
 	public partial class Form1 : MetroForm
 	{
-		[DllImport("gdi32.dll", EntryPoint = "AddFontMemResourceEx")]
-		private static extern IntPtr AddFontMemResourceEx(IntPtr pbFont, uint cbFont, IntPtr pdv, [In] ref uint pcFonts);
-
 		/// <summary>
 		/// Paths resolve beside the executable, not the working directory.
 		/// </summary>
@@ -79,6 +76,24 @@ namespace PES_2017_Player_Editor
 			catch
 			{
 			}
+			return result;
+		}
+
+		private byte[] ProcessFileData(byte[] data)
+		{
+			Deflater deflater = new Deflater();
+			deflater.SetInput(data);
+			deflater.Finish();
+			MemoryStream stream = new MemoryStream();
+			stream.Write(new byte[] { 0, 1, 1, 87, 69, 83, 89, 83, 0, 0, 0, 0, 0, 0, 0, 0 }, 0, 16);
+			byte[] buffer = new byte[4096];
+			while (!deflater.IsFinished)
+			{
+				stream.Write(buffer, 0, deflater.Deflate(buffer));
+			}
+			byte[] result = stream.ToArray();
+			BitConverter.GetBytes(result.Length - 16).CopyTo(result, 8);
+			BitConverter.GetBytes(data.Length).CopyTo(result, 12);
 			return result;
 		}
 	}
