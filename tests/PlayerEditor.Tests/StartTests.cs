@@ -1,18 +1,22 @@
+using System.Windows.Forms;
 using PES_2017_Player_Editor;
 using Xunit;
 
 namespace PlayerEditor.Tests
 {
-    public class StartTests
-    {
-        [Fact]
-        public void Form1ShowsOnce()
-        {
-            using (var form = new Form1())
-            {
-                form.Show();
-                Assert.True(form.Visible);
-            }
-        }
-    }
+	public class StartTests
+	{
+		[Fact]
+		public void LoadFillsNationalitiesAndLanguage()
+		{
+			Gui.Run(() =>
+			{
+				using (var form = Gui.Start())
+				{
+					Assert.Equal(0, Gui.Get<ComboBox>(form, "modeComboBox").SelectedIndex);
+					Assert.Equal("England", Gui.Get<ComboBox>(form, "metroComboBox02").Items[0].ToString().TrimEnd('\0'));
+				}
+			});
+		}
+	}
 }
