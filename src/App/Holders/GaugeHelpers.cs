@@ -18,18 +18,8 @@ namespace App.Holders
 	internal static class InstanceHolder056 { internal static void Invoke(Control c) => c.Invalidate(); }
 	internal static class InstanceHolder031
 	{
-		static readonly Action<Control, EventArgs> call = Make();
+		static readonly Action<Control, EventArgs> call = BaseCall.Make<EventArgs>("OnResize");
 		internal static void Invoke(Control c, EventArgs e) => call(c, e);
-		static Action<Control, EventArgs> Make()
-		{
-			var m = new DynamicMethod("OnResize", null, new[] { typeof(Control), typeof(EventArgs) }, typeof(Control), true);
-			var il = m.GetILGenerator();
-			il.Emit(OpCodes.Ldarg_0);
-			il.Emit(OpCodes.Ldarg_1);
-			il.Emit(OpCodes.Call, typeof(Control).GetMethod("OnResize", BindingFlags.Instance | BindingFlags.NonPublic));
-			il.Emit(OpCodes.Ret);
-			return (Action<Control, EventArgs>)m.CreateDelegate(typeof(Action<Control, EventArgs>));
-		}
 	}
 	internal static class InstanceHolder015 { internal static void Invoke(Control c, int v) => c.Width = v; }
 	internal static class InstanceHolder0122 { internal static void Invoke(Control c, int v) => c.Height = v; }
@@ -44,17 +34,21 @@ namespace App.Holders
 	internal static class SharedInstanceHolder022 { internal static Color Call(Control c) => c.BackColor; }
 	internal static class BasePaintInvoker
 	{
-		static readonly Action<Control, PaintEventArgs> call = Make();
+		static readonly Action<Control, PaintEventArgs> call = BaseCall.Make<PaintEventArgs>("OnPaint");
 		internal static void Invoke(Control c, PaintEventArgs e) => call(c, e);
-		static Action<Control, PaintEventArgs> Make()
+	}
+	// A non-virtual call of Control's own On... method, as `base.On...(e)` makes it.
+	internal static class BaseCall
+	{
+		internal static Action<Control, T> Make<T>(string method)
 		{
-			var m = new DynamicMethod("OnPaint", null, new[] { typeof(Control), typeof(PaintEventArgs) }, typeof(Control), true);
+			var m = new DynamicMethod(method, null, new[] { typeof(Control), typeof(T) }, typeof(Control), true);
 			var il = m.GetILGenerator();
 			il.Emit(OpCodes.Ldarg_0);
 			il.Emit(OpCodes.Ldarg_1);
-			il.Emit(OpCodes.Call, typeof(Control).GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic));
+			il.Emit(OpCodes.Call, typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic));
 			il.Emit(OpCodes.Ret);
-			return (Action<Control, PaintEventArgs>)m.CreateDelegate(typeof(Action<Control, PaintEventArgs>));
+			return (Action<Control, T>)m.CreateDelegate(typeof(Action<Control, T>));
 		}
 	}
 	internal static class GraphicsDisposer { internal static void Call(Graphics g) => g.Dispose(); }
