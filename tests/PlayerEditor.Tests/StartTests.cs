@@ -15,6 +15,8 @@ namespace PlayerEditor.Tests
 				{
 					Assert.Equal(0, Gui.Get<ComboBox>(form, "modeComboBox").SelectedIndex);
 					Assert.Equal("England", Gui.Get<ComboBox>(form, "metroComboBox02").Items[0].ToString().TrimEnd('\0'));
+					Assert.Equal((MetroFramework.MetroThemeStyle.Light, MetroFramework.MetroColorStyle.Blue), (form.StyleManager.Theme, form.StyleManager.Style));
+					Assert.Equal(("Roboto", "Roboto"), (Gui.Get<ListBox>(form, "resultsList").Font.Name, Gui.Get<System.Drawing.Font>(form, "ROBOTO_BOLD_12").Name));
 				}
 			});
 		}
