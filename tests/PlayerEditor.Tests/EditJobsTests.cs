@@ -101,7 +101,7 @@ namespace PlayerEditor.Tests
 				var list = F<ListView>(f, "playerListView");
 				Action<string, string, string> tool = (item, inList, inFile) =>
 				{
-					Gui.Answering(DialogResult.OK, () => Click(f, item));
+					Gui.Answering(() => Click(f, item));
 					Assert.Equal(inList, string.Join("|", list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text.TrimEnd('\0'))));
 					Assert.Equal(inFile, string.Join("|", FileNames()));
 				};
@@ -119,11 +119,11 @@ namespace PlayerEditor.Tests
 		{
 			With(f =>
 			{
-				var seen = Gui.Answering(DialogResult.OK, () => Click(f, "menuItem16"));
+				var seen = Gui.Answering(() => Click(f, "menuItem16"));
 				var rows = F<ListView>(f, "playerListView").Items.Cast<ListViewItem>()
 					.Select(i => string.Join(";", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)));
 				Assert.Equal(new[] { "1;GK;GOALKEEPER", "2;CB;CENTRE BACK", "3;CMF;CENTRE MIDFIELDER", "4;CF;CENTRE FORWARD" }, rows);
-				Assert.Equal(new[] { "OK Player list" }, seen);
+				Assert.Equal(new[] { "Player list" }, seen);
 				// SaveToFile writes the list back into the file's records (192 bytes apart) and keeps its first line.
 				var ini = Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(Gui.Dir, "Data", "Type.ini")));
 				Assert.Equal(("1;GK;", "GK", "CB", "CF", "GOALKEEPER", "CENTRE FORWARD"), (ini.Substring(0, 5), ini.Substring(144, 2),

@@ -47,37 +47,6 @@ namespace PlayerEditor.Tests
 			b.PerformClick();
 		}
 
-		// Runs the action answering each dialog: a file dialog is taken to the file's folder, gets the file
-		// typed as its name and its Open/Save button clicked; any other dialog gets OK. Returns their titles.
-		static List<string> Answer(string file, Action action)
-		{
-			var seen = new List<string>();
-			var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-			using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-			{
-				timer.Tick += (s, e) =>
-				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-					{
-						if (known.Contains(f) || !f.Visible) continue;
-						known.Add(f);
-						seen.Add(f.Text);
-						var label = f.Controls.OfType<Label>().FirstOrDefault(l => l.Text == "File name:");
-						if (label == null) { f.DialogResult = DialogResult.OK; f.Close(); continue; }
-						// The dialog opens in its last folder, which may be gone: go to the file's folder first.
-						var view = f.Controls.Cast<Control>().First(c => c.GetType().Name == "MWFFileView");
-						view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, Path.GetDirectoryName(file) });
-						f.Controls.OfType<ComboBox>().First(c => c.Top == label.Top).Text = file;
-						f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
-					}
-				};
-				timer.Start();
-				action();
-				Gui.Pump();
-			}
-			return seen;
-		}
-
 		// Packs (bit position from the top, width, value) triples into the 32-bit little-endian word at `at`.
 		static void Put(byte[] r, int at, params int[] f)
 		{
@@ -115,8 +84,8 @@ namespace PlayerEditor.Tests
 				using (var form = Open(Three()))
 				{
 					List(form).Items[1].SubItems[1].Text = "Zed";
-					Answer(null, () => Click(form, "menuItem19"));
-					Assert.Equal(new[] { "Save" }, Answer(null, () => Click(form, "menuItem02")));
+					Gui.Answering(() => Click(form, "menuItem19"));
+					Assert.Equal(new[] { "Save" }, Gui.Answering(() => Click(form, "menuItem02")));
 				}
 				File.Delete(Work);
 				using (var again = Gui.Start())
@@ -148,7 +117,7 @@ namespace PlayerEditor.Tests
 					Assert.Equal("Cy", C<Control>(form, "metroTextBox06").Text);
 					C<Control>(form, "inputTextBox").Text = "q";
 					Assert.Empty(List(form).SelectedIndices);
-					Assert.Equal(new[] { "Search" }, Answer(null, () => Press(form, "metroTextButton03")));
+					Assert.Equal(new[] { "Search" }, Gui.Answering(() => Press(form, "metroTextButton03")));
 					Assert.Equal(2, results.SelectedIndex);
 				}
 			});
@@ -259,7 +228,7 @@ namespace PlayerEditor.Tests
 			{
 				using (var form = Gui.Start())
 				{
-					Assert.Equal(new[] { "Open player file", "Open player file" }, Answer(file, () => Click(form, "menuItem14")));
+					Assert.Equal(new[] { "Open player file", "Open player file" }, Gui.Answering(() => Click(form, "menuItem14"), file));
 					Assert.Equal(rec, File.ReadAllBytes(Path.Combine(Gui.Dir, "Player.tmp")));
 					Assert.Equal("Fox", C<Control>(form, "metroTextBox05").Text);
 					Assert.Equal("Gil", C<Control>(form, "metroTextBox06").Text);
@@ -281,11 +250,11 @@ namespace PlayerEditor.Tests
 				{
 					C<ListBox>(form, "resultsList").SelectedIndex = 1;
 					C<Control>(form, "indexTextBox").Text = "1";
-					Assert.Equal(new[] { "Export player" }, Answer(null, () => Click(form, "menuItem04")));
+					Assert.Equal(new[] { "Export player" }, Gui.Answering(() => Click(form, "menuItem04")));
 					string file = Path.Combine(players, "291_Ben.bin");
 					Assert.Equal(Record(1), File.ReadAllBytes(file));
 					C<Control>(form, "indexTextBox").Text = "2";
-					Assert.Equal("Import player", Answer(file, () => Click(form, "menuItem05")).Last());
+					Assert.Equal("Import player", Gui.Answering(() => Click(form, "menuItem05"), file).Last());
 					Assert.Equal(new[] { "102", "Adams", "Ben", "2" }, Row(form, 2));
 					Assert.Equal(Record(1).Skip(12), Record(2).Skip(12));
 				}
@@ -301,7 +270,7 @@ namespace PlayerEditor.Tests
 			{
 				using (var form = Open(Three()))
 				{
-					Answer(file, () => Click(form, "menuItem17"));
+					Gui.Answering(() => Click(form, "menuItem17"), file);
 					var lines = File.ReadAllLines(file).Select(l => l.Replace("\0", ""));
 					Assert.Equal(new[] { "30144Cole44Ann", "7456544Adams44Ben", "10244Baker44Cy" }, lines);
 				}

@@ -58,9 +58,9 @@ namespace PlayerEditor.Tests
 			catch (TargetInvocationException e) { throw e.InnerException; }
 		}
 
-		/// <summary>Runs the action while every dialog that opens is answered with the given result;
-		/// returns the texts of the dialogs answered.</summary>
-		public static List<string> Answering(DialogResult answer, Action action)
+		/// <summary>Runs the action, typing the file's path into the file dialog it opens and answering OK to
+		/// any other dialog; returns the titles of the dialogs answered.</summary>
+		public static List<string> Answering(Action action, string file = null)
 		{
 			var seen = new List<string>();
 			var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -69,13 +69,18 @@ namespace PlayerEditor.Tests
 				timer.Tick += (s, e) =>
 				{
 					foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-						if (!known.Contains(f) && f.Visible)
-						{
-							known.Add(f);
-							seen.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + f.Text);
-							f.DialogResult = answer;
-							f.Close();
-						}
+					{
+						if (known.Contains(f) || !f.Visible) continue;
+						known.Add(f);
+						seen.Add(f.Text);
+						var label = f.Controls.OfType<Label>().FirstOrDefault(l => l.Text == "File name:");
+						if (label == null) { f.DialogResult = DialogResult.OK; f.Close(); continue; }
+						// The dialog opens in its last folder, which may be gone: go to the file's folder first.
+						var view = f.Controls.Cast<Control>().First(c => c.GetType().Name == "MWFFileView");
+						view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, Path.GetDirectoryName(file) });
+						f.Controls.OfType<ComboBox>().First(c => c.Top == label.Top).Text = file;
+						f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+					}
 				};
 				timer.Start();
 				action();

@@ -29,35 +29,6 @@ namespace PlayerEditor.Tests
 			for (int i = 0; i < boxes.Length; i++) Gui.Get<NumericUpDown>(form, boxes[i]).Value = values[i];
 		}
 
-		/// <summary>Runs the action, typing the file's path into the file dialog it opens and answering OK to any other dialog.</summary>
-		static void Picking(string file, Action action)
-		{
-			var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-			using (var timer = new Timer { Interval = 50 })
-			{
-				timer.Tick += (s, e) =>
-				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-						if (!known.Contains(f) && f.Visible)
-						{
-							known.Add(f);
-							var name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-							if (name != null)
-							{
-								name.Text = file;
-								f.AcceptButton.PerformClick();
-								continue;
-							}
-							f.DialogResult = DialogResult.OK;
-							f.Close();
-						}
-				};
-				timer.Start();
-				action();
-				Gui.Pump();
-			}
-		}
-
 		static readonly string[] Packed =
 		{
 			"fifthUpDown", "numericUpDown122", "numericUpDown06", "itemCountNumeric", "numericUpDown38",
@@ -132,7 +103,7 @@ namespace PlayerEditor.Tests
 				{
 					string file = Path.Combine(Gui.Dir, "rules-player.bin");
 					File.WriteAllBytes(file, Player(w12, w20top, "0" + R70 + R70 + R70 + w36end, w40first + string.Concat(Enumerable.Repeat("01", 10)) + w40end));
-					Picking(file, () => Gui.Call(form, "HandleOpenFileClick", null, EventArgs.Empty));
+					Gui.Answering(() => Gui.Call(form, "HandleOpenFileClick", null, EventArgs.Empty), file);
 					Assert.Equal(values.Select(v => (decimal)v), Unpacked.Select(n => Gui.Get<NumericUpDown>(form, n).Value));
 					Assert.Equal(indexes, new[] { "metroComboBox01", "categoryCombo", "metroComboBox09" }.Select(n => Gui.Get<ComboBox>(form, n).SelectedIndex));
 				}
