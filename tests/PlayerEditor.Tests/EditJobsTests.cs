@@ -22,7 +22,6 @@ namespace PlayerEditor.Tests
 
 		static T F<T>(object owner, string name) => Gui.Get<T>(owner, name);
 		static NumericUpDown N(Form1 f, string name) => Gui.Get<NumericUpDown>(f, name);
-		static void Click(Form1 f, string item) => Gui.Get<ToolStripMenuItem>(f, item).PerformClick();
 		static void Press(Form1 f, string button) => F<Button>(f, button).PerformClick();
 		static void Tab(Form1 f, string page) => F<TabControl>(f, "mainTabControl").SelectedTab = F<TabPage>(f, page);
 		static T Opened<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
@@ -57,7 +56,7 @@ namespace PlayerEditor.Tests
 			{
 				try
 				{
-					Click(f, "menuItem06");
+					Gui.Click(f, "menuItem06");
 					var s = Opened<SettingsForm>();
 					Assert.Equal("Settings", s.Text);
 					F<ComboBox>(s, "languageComboBox").SelectedIndex = 1;
@@ -66,7 +65,7 @@ namespace PlayerEditor.Tests
 					var styles = F<MetroStyleManager>(s, "metroStyleManager1");
 					Assert.Equal(("Ayarlar", MetroThemeStyle.Dark, MetroColorStyle.Green), (s.Text, styles.Theme, styles.Style));
 					s.Close();
-					Click(f, "menuItem06");
+					Gui.Click(f, "menuItem06");
 					s = Opened<SettingsForm>();
 					Assert.Equal(("Ayarlar", 1, 1, 4), (s.Text, F<ComboBox>(s, "languageComboBox").SelectedIndex,
 						F<ComboBox>(s, "comboBox4").SelectedIndex, F<ComboBox>(s, "comboBox3").SelectedIndex));
@@ -97,11 +96,11 @@ namespace PlayerEditor.Tests
 			Gui.PutEditFile(Gui.Records((1, "jOHN smith", "A"), (2, "SMITH jones", "B")));
 			With(f =>
 			{
-				Click(f, "menuItem01");
+				Gui.Click(f, "menuItem01");
 				var list = F<ListView>(f, "playerListView");
 				Action<string, string, string> tool = (item, inList, inFile) =>
 				{
-					Gui.Answering(() => Click(f, item));
+					Gui.Answering(() => Gui.Click(f, item));
 					Assert.Equal(inList, string.Join("|", list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text.TrimEnd('\0'))));
 					Assert.Equal(inFile, string.Join("|", FileNames()));
 				};
@@ -119,7 +118,7 @@ namespace PlayerEditor.Tests
 		{
 			With(f =>
 			{
-				var seen = Gui.Answering(() => Click(f, "menuItem16"));
+				var seen = Gui.Answering(() => Gui.Click(f, "menuItem16"));
 				var rows = F<ListView>(f, "playerListView").Items.Cast<ListViewItem>()
 					.Select(i => string.Join(";", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)));
 				Assert.Equal(new[] { "1;GK;GOALKEEPER", "2;CB;CENTRE BACK", "3;CMF;CENTRE MIDFIELDER", "4;CF;CENTRE FORWARD" }, rows);
@@ -207,7 +206,7 @@ namespace PlayerEditor.Tests
 			Gui.PutEditFile(Gui.Records((1, "A", "B"), (2, "C", "D")));
 			With(f =>
 			{
-				Click(f, "menuItem01");
+				Gui.Click(f, "menuItem01");
 				var set = new[] { ("firstUpDown", 50), ("minSpeedValue", 45), ("fourthUpDown", 47), ("RatingUpDown1", 44), ("RatingUpDown3", 48), ("RatingSpinner5", 43) };
 				foreach (var (name, v) in set) N(f, name).Value = v;
 				F<ListBox>(f, "resultsList").SelectedIndex = 1;
@@ -237,11 +236,11 @@ namespace PlayerEditor.Tests
 		{
 			With(f =>
 			{
-				Click(f, "menuItem09");
+				Gui.Click(f, "menuItem09");
 				var about = Opened<Form2>();
 				Assert.True(about.Visible);
 				about.Close();
-				Click(f, "menuItem23");
+				Gui.Click(f, "menuItem23");
 				var bin = Opened<Form5>();
 				Assert.True(bin.Visible);
 				bin.Close();

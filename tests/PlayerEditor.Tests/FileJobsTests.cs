@@ -15,16 +15,6 @@ namespace PlayerEditor.Tests
 
 		static byte[] Three() => Gui.Records((301, "Cole", "Ann"), (0x012345, "Adams", "Ben"), (102, "Baker", "Cy"));
 
-		static Form1 Open(byte[] records)
-		{
-			Gui.PutEditFile(records);
-			var form = Gui.Start();
-			Click(form, "menuItem01");
-			return form;
-		}
-
-		static void Click(Form1 form, string item) => Gui.Get<ToolStripItem>(form, item).PerformClick();
-
 		static T C<T>(Form1 form, string name) => Gui.Get<T>(form, name);
 
 		static ListView List(Form1 form) => C<ListView>(form, "playerListView");
@@ -62,7 +52,7 @@ namespace PlayerEditor.Tests
 			{
 				File.Delete(Work);
 				File.Delete(Path.Combine(Gui.Dir, "Entries.txt"));
-				using (var form = Open(Three()))
+				using (var form = Gui.Open(Three()))
 				{
 					Assert.Equal(new[] { "301", "Cole", "Ann", "0" }, Row(form, 0));
 					Assert.Equal(new[] { "74565", "Adams", "Ben", "1" }, Row(form, 1));
@@ -81,16 +71,16 @@ namespace PlayerEditor.Tests
 		{
 			Gui.Run(() =>
 			{
-				using (var form = Open(Three()))
+				using (var form = Gui.Open(Three()))
 				{
 					List(form).Items[1].SubItems[1].Text = "Zed";
-					Gui.Answering(() => Click(form, "menuItem19"));
-					Assert.Equal(new[] { "Save" }, Gui.Answering(() => Click(form, "menuItem02")));
+					Gui.Answering(() => Gui.Click(form, "menuItem19"));
+					Assert.Equal(new[] { "Save" }, Gui.Answering(() => Gui.Click(form, "menuItem02")));
 				}
 				File.Delete(Work);
 				using (var again = Gui.Start())
 				{
-					Click(again, "menuItem01");
+					Gui.Click(again, "menuItem01");
 					Assert.Equal(new[] { "COLE", "ZED", "BAKER" }, Names(again));
 					Assert.Equal(new[] { "74565", "ZED", "Ben", "1" }, Row(again, 1));
 				}
@@ -102,7 +92,7 @@ namespace PlayerEditor.Tests
 		{
 			Gui.Run(() =>
 			{
-				using (var form = Open(Three()))
+				using (var form = Gui.Open(Three()))
 				{
 					var results = C<ListBox>(form, "resultsList");
 					// The selection starts the photos' downloads; Mono refuses a second one before they end.
@@ -128,15 +118,15 @@ namespace PlayerEditor.Tests
 		{
 			Gui.Run(() =>
 			{
-				using (var form = Open(Three()))
+				using (var form = Gui.Open(Three()))
 				{
 					Gui.Call(form, "SortColumnAscending", List(form), new ColumnClickEventArgs(1));
 					Assert.Equal(new[] { "Adams", "Baker", "Cole" }, Names(form));
-					Click(form, "menuItem12");
+					Gui.Click(form, "menuItem12");
 					Assert.Equal(new[] { "Cole", "Baker", "Adams" }, Names(form));
-					Click(form, "menuItem11");
+					Gui.Click(form, "menuItem11");
 					Assert.Equal(new[] { "Adams", "Baker", "Cole" }, Names(form));
-					Click(form, "menuItem13");
+					Gui.Click(form, "menuItem13");
 					Assert.Equal(new[] { "Adams", "Baker", "Cole" }, Names(form));
 					Gui.Call(form, "SortColumnAscending", List(form), new ColumnClickEventArgs(3));
 					Assert.Equal(new[] { "Cole", "Adams", "Baker" }, Names(form));
@@ -149,7 +139,7 @@ namespace PlayerEditor.Tests
 		{
 			Gui.Run(() =>
 			{
-				using (var form = Open(Three()))
+				using (var form = Gui.Open(Three()))
 				{
 					SetValue(form, "RatingSpinner5", 90);
 					SetValue(form, "RatingSpinner4", 80);
@@ -170,7 +160,7 @@ namespace PlayerEditor.Tests
 		{
 			Gui.Run(() =>
 			{
-				using (var form = Open(Three()))
+				using (var form = Gui.Open(Three()))
 				{
 					List(form).SelectedItems.Clear();
 					List(form).Items[1].Selected = true;
@@ -197,7 +187,7 @@ namespace PlayerEditor.Tests
 		{
 			Gui.Run(() =>
 			{
-				using (var form = Open(Gui.Records((1, "ABCDEFGHIJKLMNOPQRSTUVWXYZ", "Short"))))
+				using (var form = Gui.Open(Gui.Records((1, "ABCDEFGHIJKLMNOPQRSTUVWXYZ", "Short"))))
 				{
 					Assert.Equal("ABCDEFGHIJKLMNOPQRSTUVW", List(form).Items[0].SubItems[1].Text);
 					C<ListBox>(form, "resultsList").SelectedIndex = 0;
@@ -228,7 +218,7 @@ namespace PlayerEditor.Tests
 			{
 				using (var form = Gui.Start())
 				{
-					Assert.Equal(new[] { "Open player file", "Open player file" }, Gui.Answering(() => Click(form, "menuItem14"), file));
+					Assert.Equal(new[] { "Open player file", "Open player file" }, Gui.Answering(() => Gui.Click(form, "menuItem14"), file));
 					Assert.Equal(rec, File.ReadAllBytes(Path.Combine(Gui.Dir, "Player.tmp")));
 					Assert.Equal("Fox", C<Control>(form, "metroTextBox05").Text);
 					Assert.Equal("Gil", C<Control>(form, "metroTextBox06").Text);
@@ -246,15 +236,15 @@ namespace PlayerEditor.Tests
 			{
 				string players = Path.Combine(Gui.Dir, "Players");
 				if (Directory.Exists(players)) Directory.Delete(players, true);
-				using (var form = Open(Three()))
+				using (var form = Gui.Open(Three()))
 				{
 					C<ListBox>(form, "resultsList").SelectedIndex = 1;
 					C<Control>(form, "indexTextBox").Text = "1";
-					Assert.Equal(new[] { "Export player" }, Gui.Answering(() => Click(form, "menuItem04")));
+					Assert.Equal(new[] { "Export player" }, Gui.Answering(() => Gui.Click(form, "menuItem04")));
 					string file = Path.Combine(players, "291_Ben.bin");
 					Assert.Equal(Record(1), File.ReadAllBytes(file));
 					C<Control>(form, "indexTextBox").Text = "2";
-					Assert.Equal("Import player", Gui.Answering(() => Click(form, "menuItem05"), file).Last());
+					Assert.Equal("Import player", Gui.Answering(() => Gui.Click(form, "menuItem05"), file).Last());
 					Assert.Equal(new[] { "102", "Adams", "Ben", "2" }, Row(form, 2));
 					Assert.Equal(Record(1).Skip(12), Record(2).Skip(12));
 				}
@@ -268,9 +258,9 @@ namespace PlayerEditor.Tests
 			File.Delete(file);
 			Gui.Run(() =>
 			{
-				using (var form = Open(Three()))
+				using (var form = Gui.Open(Three()))
 				{
-					Gui.Answering(() => Click(form, "menuItem17"), file);
+					Gui.Answering(() => Gui.Click(form, "menuItem17"), file);
 					var lines = File.ReadAllLines(file).Select(l => l.Replace("\0", ""));
 					Assert.Equal(new[] { "30144Cole44Ann", "7456544Adams44Ben", "10244Baker44Cy" }, lines);
 				}
@@ -286,7 +276,7 @@ namespace PlayerEditor.Tests
 			data[5] = 3;
 			Gui.Run(() =>
 			{
-				using (var form = Open(data))
+				using (var form = Gui.Open(data))
 				{
 					Press(form, "button06");
 					var entries = C<ListView>(form, "EntryListView").Items.Cast<ListViewItem>().Skip(1).Select(i => i.Text);

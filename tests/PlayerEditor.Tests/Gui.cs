@@ -41,6 +41,17 @@ namespace PlayerEditor.Tests
 			return form;
 		}
 
+		/// <summary>Writes the game's edit file with these records, starts Form1 and opens the file (File > Open).</summary>
+		public static Form1 Open(byte[] records)
+		{
+			PutEditFile(records);
+			var form = Start();
+			Click(form, "menuItem01");
+			return form;
+		}
+
+		public static void Click(Form1 form, string item) => Get<ToolStripItem>(form, item).PerformClick();
+
 		public static void Pump()
 		{
 			for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(5); }

@@ -16,14 +16,6 @@ namespace PlayerEditor.Tests
 
 		static uint Bits(string s) => Convert.ToUInt32(s.Replace(" ", ""), 2);
 
-		static Form1 Loaded(params (int, string, string)[] players)
-		{
-			Gui.PutEditFile(Gui.Records(players));
-			var form = Gui.Start();
-			Gui.Get<ToolStripMenuItem>(form, "menuItem01").PerformClick();
-			return form;
-		}
-
 		static void Set(Form1 form, string[] boxes, decimal[] values)
 		{
 			for (int i = 0; i < boxes.Length; i++) Gui.Get<NumericUpDown>(form, boxes[i]).Value = values[i];
@@ -51,7 +43,7 @@ namespace PlayerEditor.Tests
 		{
 			Gui.Run(() =>
 			{
-				using (var form = Loaded((1, "Al", "A"), (2, "Bo", "B")))
+				using (var form = Gui.Open(Gui.Records((1, "Al", "A"), (2, "Bo", "B"))))
 				{
 					// Each field at 0 beside one at its top (2^N - 1; 59 for a rating 40..99), then the reverse.
 					Save(form, 0, new decimal[] { 99, 0, 100, 511, 0, 99, 40, 99, 0, 157, 3, 7, 0, 7, 0, 7, 0 }, 12, 2, 17);
@@ -145,7 +137,7 @@ namespace PlayerEditor.Tests
 				// 1: 25*.2 + 70*.27 + 16*.27 + 52*.11 + 55*.21 + 20*.21 + 74*.1 + 7 = 64.09
 				// 12: 63*.33 + 27*.25 + 39*.15 + 72*.38 + 25*.03 + 52*.05 + 18*.05 + 55*.1 + 20*.03 + 7 = 78.1
 				foreach (var (position, overall) in new[] { (0, "68"), (1, "64"), (12, "78") })
-					using (var form = Loaded((1, "Al", "A"), (2, "Bo", "B")))
+					using (var form = Gui.Open(Gui.Records((1, "Al", "A"), (2, "Bo", "B"))))
 					{
 						Set(form, new[] { "RatingSpinner5", "RatingSpinner4", "RatingUpDown1", "RatingSpinner7", "numericUpDown32", "RatingUpDown6", "RatingUpDown5",
 							"RatingUpDown3", "RatingSpinner6", "numColorSpinnerOne", "numColorSpinnerTwo", "firstUpDown", "fourthUpDown", "RatingUpDown2" },
@@ -162,7 +154,7 @@ namespace PlayerEditor.Tests
 		{
 			Gui.Run(() =>
 			{
-				using (var form = Loaded((9, "Bob", "x"), (10, "Cy", "y"), (100, "Al", "z")))
+				using (var form = Gui.Open(Gui.Records((9, "Bob", "x"), (10, "Cy", "y"), (100, "Al", "z"))))
 				{
 					var view = Gui.Get<ListView>(form, "playerListView");
 					string[] Names() => view.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text.TrimEnd('\0')).ToArray();
