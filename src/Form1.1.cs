@@ -27,40 +27,40 @@ namespace PES_2017_Player_Editor
 
 		private void CountStatChanges(object sender, EventArgs e)
 		{
-			// A changed control adds exactly one, however far its value moved.
+			// A changed control steps one towards its rating, however far its value moved.
 			if (RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value3), SingletonHolder056.GetValue(this.firstUpDown)))
 			{
-				this.dataLoader.Value3 += 1L;
+				this.dataLoader.Value3 += SingletonHolder020.Wrap(this.dataLoader.Value3) < SingletonHolder056.GetValue(this.firstUpDown) ? 1L : -1L;
 			}
 			if (RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value4), SingletonHolder056.GetValue(this.RatingUpDown1)))
 			{
-				this.dataLoader.Value4 += 1L;
+				this.dataLoader.Value4 += SingletonHolder020.Wrap(this.dataLoader.Value4) < SingletonHolder056.GetValue(this.RatingUpDown1) ? 1L : -1L;
 			}
 			if (RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value2), SingletonHolder056.GetValue(this.fourthUpDown)))
 			{
-				this.dataLoader.Value2 += 1L;
+				this.dataLoader.Value2 += SingletonHolder020.Wrap(this.dataLoader.Value2) < SingletonHolder056.GetValue(this.fourthUpDown) ? 1L : -1L;
 			}
 			if (RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value5), SingletonHolder056.GetValue(this.RatingUpDown3)))
 			{
-				this.dataLoader.Value5 += 1L;
+				this.dataLoader.Value5 += SingletonHolder020.Wrap(this.dataLoader.Value5) < SingletonHolder056.GetValue(this.RatingUpDown3) ? 1L : -1L;
 			}
 			if (RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value1), SingletonHolder056.GetValue(this.minSpeedValue)))
 			{
-				this.dataLoader.Value1 += 1L;
+				this.dataLoader.Value1 += SingletonHolder020.Wrap(this.dataLoader.Value1) < SingletonHolder056.GetValue(this.minSpeedValue) ? 1L : -1L;
 			}
 			// Category index 0 compares Value6 with RatingSpinner5, any other index with
-			// RatingUpDown6; the two tests exclude each other, so Value6 rises at most once per
+			// RatingUpDown6; the two tests exclude each other, so Value6 steps at most once per
 			// call.
 			if (InstanceHolder63.SelectedIndex(this.categoryCombo) == 0)
 			{
 				if (RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value6), SingletonHolder056.GetValue(this.RatingSpinner5)))
 				{
-					this.dataLoader.Value6 += 1L;
+					this.dataLoader.Value6 += SingletonHolder020.Wrap(this.dataLoader.Value6) < SingletonHolder056.GetValue(this.RatingSpinner5) ? 1L : -1L;
 				}
 			}
 			if (InstanceHolder63.SelectedIndex(this.categoryCombo) != 0 && RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value6), SingletonHolder056.GetValue(this.RatingUpDown6)))
 			{
-				this.dataLoader.Value6 += 1L;
+				this.dataLoader.Value6 += SingletonHolder020.Wrap(this.dataLoader.Value6) < SingletonHolder056.GetValue(this.RatingUpDown6) ? 1L : -1L;
 			}
 		}
 

@@ -133,7 +133,7 @@ namespace PES_2017_Player_Editor
 
             string block5 = PackBits(new string[]
             {
-                ToBinaryField(numericUpDown02.Value, 2),
+                ToBinaryField(numericUpDown02.Value - 1, 2),
                 ToBinaryField(RatingUpDown4.Value - 40, 6),
                 ToBinaryField(firstUpDown.Value - 40, 6),
                 ToBinaryField(RatingUpDown2.Value - 40, 6),
@@ -156,15 +156,15 @@ namespace PES_2017_Player_Editor
 
             string block7 = PackBits(new string[]
             {
-                ToBinaryField(numRatingOne.Value, 2),
+                ToBinaryField(numRatingOne.Value - 1, 2),
                 ToBinaryField(numericUpDown53.Value, 2),
                 ToBinaryField(numericUpDown44.Value, 3),
-                ToBinaryField(numericUpDown112.Value, 3),
-                ToBinaryField(numericUpDown113.Value, 3),
-                ToBinaryField(numericUpDown03.Value, 3),
-                ToBinaryField(numRatingTwo.Value, 3),
+                ToBinaryField(numericUpDown112.Value - 1, 3),
+                ToBinaryField(numericUpDown113.Value - 1, 3),
+                ToBinaryField(numericUpDown03.Value - 1, 3),
+                ToBinaryField(numRatingTwo.Value - 1, 3),
                 ToBinaryField(numericUpDown47.Value, 4),
-                ToBinaryField(numericUpDown04.Value, 4),
+                ToBinaryField(numericUpDown04.Value - 1, 4),
                 ToBinaryField(numericUpDown48.Value, 5)
             }, 32, 8);
             textBox08.Text = SwapByteOrder(block7);
@@ -173,7 +173,7 @@ namespace PES_2017_Player_Editor
             {
                 ToBinaryField(numericUpDown68.Value, 1),
                 ToBinaryField(numericUpDown39.Value, 1),
-                ToBinaryField(numericUpDown111.Value, 2),
+                ToBinaryField(numericUpDown111.Value - 1, 2),
                 ToBinaryField(numericUpDown64.Value, 2),
                 ToBinaryField(numericUpDown56.Value, 2),
                 ToBinaryField(numericUpDown60.Value, 2),
@@ -182,11 +182,11 @@ namespace PES_2017_Player_Editor
                 ToBinaryField(numericUpDown65.Value, 2),
                 ToBinaryField(numericUpDown61.Value, 2),
                 ToBinaryField(numericUpDown63.Value, 2),
-                ToBinaryField(numericUpDown01.Value, 2),
+                ToBinaryField(numericUpDown01.Value - 1, 2),
                 ToBinaryField(numericUpDown59.Value, 2),
-                ToBinaryField(numRatingFour.Value, 2),
+                ToBinaryField(numRatingFour.Value - 1, 2),
                 ToBinaryField(numericUpDown57.Value, 2),
-                ToBinaryField(numRatingThree.Value, 2),
+                ToBinaryField(numRatingThree.Value - 1, 2),
                 ToBinaryField(numericUpDown58.Value, 2)
             }, 32, 8);
             textBox07.Text = SwapByteOrder(block8);

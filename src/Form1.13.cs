@@ -75,6 +75,9 @@ namespace PES_2017_Player_Editor
             this.headerLabel.Text = System.Windows.Forms.Application.StartupPath + StringResources.Get(9435);
 
             number = 0;
+            this.playerListView.Items.Clear();
+            this.resultsList.Items.Clear();
+            this.playerListView.ListViewItemSorter = null;
             // headerLabel.Text holds the working file path read here and by both later loops, so
             // it must be set first.
             using (BinaryReader br = new BinaryReader(File.Open(this.headerLabel.Text, FileMode.Open)))

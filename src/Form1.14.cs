@@ -143,7 +143,7 @@ namespace PES_2017_Player_Editor
                     subItemCollection.AddRange(strArray);
                     // Column 2 holds the row's position, which is also the entry index used for
                     // the IndexUpDown offsets.
-                    EntryListView.Items[num1].SubItems[2].Text = num1.ToString();
+                    subItemCollection[2].Text = num1.ToString();
                     num1 = checked(num1 + 1);
                 }
             }

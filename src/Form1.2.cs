@@ -163,8 +163,12 @@ namespace PES_2017_Player_Editor
                 else if (flagSources[i].Value == 1) flagTargets[i].Checked = true;
             }
 
-            portraitPictureBox.ImageLocation = StringResources.Get(1305) + downloadUrlBox.Text + StringResources.Get(1422);
-            pictureBox20.ImageLocation = StringResources.Get(1431) + textBox18.Text + StringResources.Get(1422);
+            try
+            {
+                portraitPictureBox.ImageLocation = StringResources.Get(1305) + downloadUrlBox.Text + StringResources.Get(1422);
+                pictureBox20.ImageLocation = StringResources.Get(1431) + textBox18.Text + StringResources.Get(1422);
+            }
+            catch { }
 
             // Only two language codes load these names. In any other language, both combos keep
             // their previous text.
@@ -246,12 +250,12 @@ namespace PES_2017_Player_Editor
 
             // All 46 bytes are decoded, so any unused bytes in a name field stay in the text.
             Encoding nameEncoding = Encoding.UTF8;
-            // The first entry reads only two names, and metroTextBox05 is never set for it. The
-            // list write at the end then stores whatever that box already held.
+            // The first entry reads its fields from the start of its record.
             if (resultsList.SelectedIndex == 0)
             {
                 int nameOffset = resultsList.SelectedIndex * 192 + Convert.ToInt32(StringResources.Get(2152));
                 metroTextBox06.Text = nameEncoding.GetString(readPlayerBytes(nameOffset, 46));
+                metroTextBox05.Text = nameEncoding.GetString(readPlayerBytes(resultsList.SelectedIndex * 192 + Convert.ToInt32(StringResources.Get(9476)), 46));
                 shirtNameTextBox.Text = StringResources.Get(2157);
                 int altOffset = resultsList.SelectedIndex * 192 + Convert.ToInt32(StringResources.Get(2184));
                 textBox05.Text = nameEncoding.GetString(readPlayerBytes(altOffset, 46));

@@ -542,6 +542,8 @@ namespace PES_2017_Player_Editor
 			this.playerListView.ContextMenuStrip = this.metroContextMenu05;
 			this.playerListView.Columns.AddRange(new ColumnHeader[] { this.columnHeader01, this.columnHeader02, this.columnHeader03, this.columnHeader04 });
 			this.playerListView.ColumnClick += new ColumnClickEventHandler(this.SortColumnAscending);
+			// Mono leaves the headers blank and unclickable when rows are added while the list is hidden: lay it out again once shown.
+			this.playerListView.VisibleChanged += (s, e) => { this.playerListView.BeginUpdate(); this.playerListView.EndUpdate(); };
 			this.columnHeader01.Text = "ID";
 			this.columnHeader01.Width = 90;
 			this.columnHeader02.Text = "Name";
@@ -921,6 +923,7 @@ namespace PES_2017_Player_Editor
 			this.numRatingOne.Name = "numRatingOne";
 			this.numRatingOne.Size = new Size(60, 24);
 			this.numRatingOne.Maximum = 4;
+			this.numRatingOne.Minimum = 1;
 			this.numRatingOne.ValueChanged += new System.EventHandler(this.CycleRatingOne);
 			this.metroLabel48.Location = new Point(230, 26);
 			this.metroLabel48.Name = "metroLabel48";
@@ -932,6 +935,7 @@ namespace PES_2017_Player_Editor
 			this.numRatingFour.Name = "numRatingFour";
 			this.numRatingFour.Size = new Size(60, 24);
 			this.numRatingFour.Maximum = 4;
+			this.numRatingFour.Minimum = 1;
 			this.numRatingFour.ValueChanged += new System.EventHandler(this.CycleRatingFour);
 			this.metroLabel51.Location = new Point(515, 26);
 			this.metroLabel51.Name = "metroLabel51";
@@ -943,6 +947,7 @@ namespace PES_2017_Player_Editor
 			this.numRatingTwo.Name = "numRatingTwo";
 			this.numRatingTwo.Size = new Size(60, 24);
 			this.numRatingTwo.Maximum = 8;
+			this.numRatingTwo.Minimum = 1;
 			this.numRatingTwo.ValueChanged += new System.EventHandler(this.CycleRatingTwo);
 			this.metroLabel49.Location = new Point(230, 56);
 			this.metroLabel49.Name = "metroLabel49";
@@ -954,6 +959,7 @@ namespace PES_2017_Player_Editor
 			this.numRatingThree.Name = "numRatingThree";
 			this.numRatingThree.Size = new Size(60, 24);
 			this.numRatingThree.Maximum = 4;
+			this.numRatingThree.Minimum = 1;
 			this.numRatingThree.ValueChanged += new System.EventHandler(this.CycleRatingThree);
 			this.metroLabel50.Location = new Point(515, 56);
 			this.metroLabel50.Name = "metroLabel50";
@@ -1435,18 +1441,22 @@ namespace PES_2017_Player_Editor
 			this.numericUpDown01.Name = "numericUpDown01";
 			this.numericUpDown01.Size = new Size(56, 24);
 			this.numericUpDown01.Maximum = 4;
+			this.numericUpDown01.Minimum = 1;
 			this.numericUpDown02.Location = new Point(647, 10);
 			this.numericUpDown02.Name = "numericUpDown02";
 			this.numericUpDown02.Size = new Size(56, 24);
 			this.numericUpDown02.Maximum = 4;
+			this.numericUpDown02.Minimum = 1;
 			this.numericUpDown03.Location = new Point(709, 10);
 			this.numericUpDown03.Name = "numericUpDown03";
 			this.numericUpDown03.Size = new Size(56, 24);
 			this.numericUpDown03.Maximum = 8;
+			this.numericUpDown03.Minimum = 1;
 			this.numericUpDown04.Location = new Point(771, 10);
 			this.numericUpDown04.Name = "numericUpDown04";
 			this.numericUpDown04.Size = new Size(56, 24);
 			this.numericUpDown04.Maximum = 16;
+			this.numericUpDown04.Minimum = 1;
 			this.numericUpDown34.Location = new Point(833, 10);
 			this.numericUpDown34.Name = "numericUpDown34";
 			this.numericUpDown34.Size = new Size(56, 24);
@@ -1728,14 +1738,17 @@ namespace PES_2017_Player_Editor
 			this.numericUpDown111.Name = "numericUpDown111";
 			this.numericUpDown111.Size = new Size(56, 24);
 			this.numericUpDown111.Maximum = 4;
+			this.numericUpDown111.Minimum = 1;
 			this.numericUpDown112.Location = new Point(895, 250);
 			this.numericUpDown112.Name = "numericUpDown112";
 			this.numericUpDown112.Size = new Size(56, 24);
 			this.numericUpDown112.Maximum = 8;
+			this.numericUpDown112.Minimum = 1;
 			this.numericUpDown113.Location = new Point(957, 250);
 			this.numericUpDown113.Name = "numericUpDown113";
 			this.numericUpDown113.Size = new Size(56, 24);
 			this.numericUpDown113.Maximum = 8;
+			this.numericUpDown113.Minimum = 1;
 			this.numericUpDown114.Location = new Point(1019, 250);
 			this.numericUpDown114.Name = "numericUpDown114";
 			this.numericUpDown114.Size = new Size(56, 24);

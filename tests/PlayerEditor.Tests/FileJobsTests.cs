@@ -95,13 +95,9 @@ namespace PlayerEditor.Tests
 				using (var form = Gui.Open(Three()))
 				{
 					var results = C<ListBox>(form, "resultsList");
-					// The selection starts the photos' downloads; Mono refuses a second one before they end.
-					int loads = 0;
-					foreach (var photo in new[] { "portraitPictureBox", "pictureBox20" }) C<PictureBox>(form, photo).LoadCompleted += (s, e) => loads++;
-					results.SelectedIndex = 0;
-					for (int i = 0; i < 400 && loads < 2; i++) Gui.Pump();
 					C<Control>(form, "inputTextBox").Text = "ba";
 					Assert.Equal(new[] { 2 }, List(form).SelectedIndices.Cast<int>());
+					Assert.Equal(-1, results.SelectedIndex);
 					Press(form, "metroTextButton03");
 					Assert.Equal(2, results.SelectedIndex);
 					Assert.Equal("Cy", C<Control>(form, "metroTextBox06").Text);
@@ -120,7 +116,9 @@ namespace PlayerEditor.Tests
 			{
 				using (var form = Gui.Open(Three()))
 				{
-					Gui.Call(form, "SortColumnAscending", List(form), new ColumnClickEventArgs(1));
+					C<TabControl>(form, "mainTabs").SelectedTab = C<TabPage>(form, "metroPlayerTabPage");
+					Gui.Pump();
+					Gui.MouseClick(List(form), new System.Drawing.Point(90 + 105, 8));
 					Assert.Equal(new[] { "Adams", "Baker", "Cole" }, Names(form));
 					Gui.Click(form, "menuItem12");
 					Assert.Equal(new[] { "Cole", "Baker", "Adams" }, Names(form));
@@ -130,6 +128,22 @@ namespace PlayerEditor.Tests
 					Assert.Equal(new[] { "Adams", "Baker", "Cole" }, Names(form));
 					Gui.Call(form, "SortColumnAscending", List(form), new ColumnClickEventArgs(3));
 					Assert.Equal(new[] { "Cole", "Adams", "Baker" }, Names(form));
+				}
+			});
+		}
+
+		[Fact]
+		public void SecondOpenAfterASortListsOnlyTheNewFile()
+		{
+			Gui.Run(() =>
+			{
+				using (var form = Gui.Open(Three()))
+				{
+					Gui.Call(form, "SortColumnAscending", List(form), new ColumnClickEventArgs(1));
+					Gui.PutEditFile(Gui.Records((7, "Zed", "Ann"), (8, "Abe", "Bo")));
+					Gui.Click(form, "menuItem01");
+					Assert.Equal(new[] { new[] { "7", "Zed", "Ann", "0" }, new[] { "8", "Abe", "Bo", "1" } }, new[] { Row(form, 0), Row(form, 1) });
+					Assert.Equal(new[] { "Zed", "Abe" }, Names(form).Concat(C<ListBox>(form, "resultsList").Items.Cast<string>().Select(s => s.TrimEnd('\0'))).Distinct());
 				}
 			});
 		}
@@ -151,6 +165,8 @@ namespace PlayerEditor.Tests
 					Assert.Equal("Adams", C<Control>(form, "metroTextBox05").Text);
 					Assert.Equal("Ben", C<Control>(form, "metroTextBox06").Text);
 					Assert.Equal("79", C<Label>(form, "metroLabel44").Text);
+					C<ListBox>(form, "resultsList").SelectedIndex = 0;
+					Assert.Equal(("Cole", "Cole"), (C<Control>(form, "metroTextBox05").Text, C<ListBox>(form, "resultsList").Items[0].ToString().TrimEnd('\0')));
 				}
 			});
 		}
@@ -279,8 +295,8 @@ namespace PlayerEditor.Tests
 				using (var form = Gui.Open(data))
 				{
 					Press(form, "button06");
-					var entries = C<ListView>(form, "EntryListView").Items.Cast<ListViewItem>().Skip(1).Select(i => i.Text);
-					Assert.Equal(new[] { "0", "12345", "0", "0", "1", "0", "0" }, entries);
+					var entries = C<ListView>(form, "EntryListView").Items.Cast<ListViewItem>().Skip(1).Select(i => i.Text + ":" + i.SubItems[2].Text);
+					Assert.Equal(new[] { "0:0", "12345:1", "0:2", "0:3", "1:4", "0:5", "0:6" }, entries);
 					C<NumericUpDown>(form, "IndexUpDown").Value = 1;
 					Press(form, "button05");
 					Assert.Equal("4613", C<Label>(form, "OffsetLabel").Text);

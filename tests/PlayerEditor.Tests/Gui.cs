@@ -52,6 +52,23 @@ namespace PlayerEditor.Tests
 
 		public static void Click(Form1 form, string item) => Get<ToolStripItem>(form, item).PerformClick();
 
+		[System.Runtime.InteropServices.DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+		[System.Runtime.InteropServices.DllImport("libX11")] static extern int XFlush(IntPtr display);
+		[System.Runtime.InteropServices.DllImport("libXtst.so.6")] static extern bool XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, UIntPtr delay);
+		[System.Runtime.InteropServices.DllImport("libXtst.so.6")] static extern bool XTestFakeButtonEvent(IntPtr display, uint button, bool press, UIntPtr delay);
+		static readonly Lazy<IntPtr> Display = new Lazy<IntPtr>(() => XOpenDisplay(IntPtr.Zero));
+
+		/// <summary>Clicks with the X server's mouse at a point of the control, so the click lands on whatever is shown there.</summary>
+		public static void MouseClick(Control control, System.Drawing.Point point)
+		{
+			var at = control.PointToScreen(point);
+			XTestFakeMotionEvent(Display.Value, -1, at.X, at.Y, UIntPtr.Zero);
+			XTestFakeButtonEvent(Display.Value, 1, true, UIntPtr.Zero);
+			XTestFakeButtonEvent(Display.Value, 1, false, UIntPtr.Zero);
+			XFlush(Display.Value);
+			for (int i = 0; i < 20; i++) Pump();
+		}
+
 		public static void Pump()
 		{
 			for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(5); }

@@ -45,10 +45,10 @@ namespace PlayerEditor.Tests
 			{
 				using (var form = Gui.Open(Gui.Records((1, "Al", "A"), (2, "Bo", "B"))))
 				{
-					// Each field at 0 beside one at its top (2^N - 1; 59 for a rating 40..99), then the reverse.
-					Save(form, 0, new decimal[] { 99, 0, 100, 511, 0, 99, 40, 99, 0, 157, 3, 7, 0, 7, 0, 7, 0 }, 12, 2, 17);
+					// Each field at 0 beside one at its top (2^N - 1; 59 for a rating 40..99; a one-based box shows + 1), then the reverse.
+					Save(form, 0, new decimal[] { 99, 0, 100, 511, 0, 99, 40, 99, 0, 157, 4, 7, 1, 8, 1, 8, 1 }, 12, 2, 17);
 					Assert.Equal("00FE03EC", Gui.Get<TextBox>(form, "textBox02").Text);
-					Save(form, 1, new decimal[] { 40, 1, 227, 0, 511, 40, 99, 40, 127, 30, 0, 0, 7, 0, 7, 0, 15 }, 0, 0, 0);
+					Save(form, 1, new decimal[] { 40, 1, 227, 0, 511, 40, 99, 40, 127, 30, 1, 0, 8, 1, 8, 1, 16 }, 0, 0, 0);
 					Assert.Equal("FF01FC03", Gui.Get<TextBox>(form, "textBox02").Text);
 
 					var file = File.ReadAllBytes(Path.Combine(Gui.Dir, "EDIT00000000.bin"));
@@ -146,6 +146,24 @@ namespace PlayerEditor.Tests
 						Gui.Get<ListBox>(form, "resultsList").SelectedIndex = 1;
 						Assert.Equal(overall, Gui.Get<Label>(form, "metroLabel44").Text);
 					}
+			});
+		}
+
+		[Fact]
+		public void GaugeStepsUpAndDownToTheRating()
+		{
+			Gui.Run(() =>
+			{
+				using (var form = Gui.Open(Gui.Records((1, "Al", "A"))))
+				{
+					var gauge = Gui.Get<GaugeControl>(form, "dataLoader");
+					foreach (int rating in new[] { 80, 50 })
+					{
+						Gui.Get<NumericUpDown>(form, "firstUpDown").Value = rating;
+						for (int i = 0; i < 400 && gauge.Value3 != rating; i++) Gui.Pump();
+						Assert.Equal(rating, gauge.Value3);
+					}
+				}
 			});
 		}
 
