@@ -110,6 +110,8 @@ namespace PlayerEditor.Tests
 				tool("menuItem22", "JOHN SMITH|SMITH JONES", "JOHN SMITH|SMITH JONES");
 				tool("menuItem20", "John smith|Smith jones", "John smith|Smith jones");
 				tool("menuItem19", "JOHN SMITH|SMITH JONES", "JOHN SMITH|SMITH JONES");
+				list.Items[1].SubItems[1].Text = "ali {veli} can";
+				tool("menuItem22", "JOHN SMITH|ali {veli} can", "JOHN SMITH|ali {veli} can");
 			});
 		}
 

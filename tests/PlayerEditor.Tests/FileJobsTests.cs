@@ -165,6 +165,7 @@ namespace PlayerEditor.Tests
 					Assert.Equal("Adams", C<Control>(form, "metroTextBox05").Text);
 					Assert.Equal("Ben", C<Control>(form, "metroTextBox06").Text);
 					Assert.Equal("79", C<Label>(form, "metroLabel44").Text);
+					Assert.NotNull(C<PictureBox>(form, "pbSlot4").Image);
 					C<ListBox>(form, "resultsList").SelectedIndex = 0;
 					Assert.Equal(("Cole", "Cole"), (C<Control>(form, "metroTextBox05").Text, C<ListBox>(form, "resultsList").Items[0].ToString().TrimEnd('\0')));
 				}
@@ -306,6 +307,7 @@ namespace PlayerEditor.Tests
 					C<NumericUpDown>(form, "IndexUpDown").Value = 0;
 					Press(form, "button05");
 					Assert.Equal(2, C<ComboBox>(form, "TypeComboBox").SelectedIndex);
+					Assert.NotNull(C<PictureBox>(form, "pbSkinColor").BackgroundImage);
 				}
 			});
 		}

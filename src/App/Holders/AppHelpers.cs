@@ -20,5 +20,5 @@ namespace App.Holders
 		}
 	}
 	internal static class Styles { internal static void SetTheme(MetroForm form, MetroStyleManager manager) => form.StyleManager = manager; }
-	internal static class LocalizedStringGetter { internal static string Format(string text) => string.Format(text); }
+	internal static class LocalizedStringGetter { internal static string Format(string text) => text; }
 }
