@@ -544,7 +544,7 @@ namespace PES_2017_Player_Editor
 			this.playerListView.Columns.AddRange(new ColumnHeader[] { this.columnHeader01, this.columnHeader02, this.columnHeader03, this.columnHeader04 });
 			this.playerListView.ColumnClick += new ColumnClickEventHandler(this.SortColumnAscending);
 			// Mono leaves the headers blank and unclickable when rows are added while the list is hidden: lay it out again once shown.
-			this.playerListView.VisibleChanged += (s, e) => { this.playerListView.BeginUpdate(); this.playerListView.EndUpdate(); };
+			this.playerListView.VisibleChanged += (s, e) => { if (this.playerListView.Visible) { this.playerListView.BeginUpdate(); this.playerListView.EndUpdate(); } };
 			this.columnHeader01.Text = "ID";
 			this.columnHeader01.Width = 90;
 			this.columnHeader02.Text = "Name";
