@@ -143,7 +143,7 @@ namespace PlayerEditor.Tests
 					Gui.PutEditFile(Gui.Records((7, "Zed", "Ann"), (8, "Abe", "Bo")));
 					Gui.Click(form, "menuItem01");
 					Assert.Equal(new[] { new[] { "7", "Zed", "Ann", "0" }, new[] { "8", "Abe", "Bo", "1" } }, new[] { Row(form, 0), Row(form, 1) });
-					Assert.Equal(new[] { "Zed", "Abe" }, Names(form).Concat(C<ListBox>(form, "resultsList").Items.Cast<string>().Select(s => s.TrimEnd('\0'))).Distinct());
+					Assert.Equal(new[] { "Zed", "Abe", "Zed", "Abe" }, Names(form).Concat(C<ListBox>(form, "resultsList").Items.Cast<string>().Select(s => s.TrimEnd('\0'))));
 				}
 			});
 		}
