@@ -163,6 +163,8 @@ namespace PlayerEditor.Tests
 						for (int i = 0; i < 400 && gauge.Value3 != rating; i++) Gui.Pump();
 						Assert.Equal(rating, gauge.Value3);
 					}
+					using (var fresh = new GaugeControl { Value1 = 70 })
+						Assert.Equal(70, fresh.Value1);
 				}
 			});
 		}

@@ -73,6 +73,7 @@ namespace App.Holders
 			if (!File.Exists(path))
 			{
 				var directory = new DirectoryInfo(folderName);
+				directory.Create();
 				using (var output = new FileStream(path, FileMode.Create, FileAccess.Write))
 				{
 					output.Write(data, 0, data.Length);
@@ -140,6 +141,7 @@ namespace App.Holders
 					{
 						Stream resourceStream = executing.GetManifestResourceStream(resourceName);
 						byte[] data = StreamBytesReader.Read(97, resourceStream);
+						resourceStream.Dispose();
 						byte[] symbols = null;
 						try
 						{
@@ -151,6 +153,7 @@ namespace App.Holders
 								{
 									Stream symbolsStream = executing.GetManifestResourceStream(symbolsName);
 									symbols = StreamBytesReader.Read(97, symbolsStream);
+									symbolsStream.Dispose();
 								}
 						}
 						catch (Exception)

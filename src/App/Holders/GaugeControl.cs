@@ -34,9 +34,9 @@ namespace App.Holders
 
         private long value6;
 
-        private long minimum;
+        private long minimum = 40L;
 
-        private long maximum;
+        private long maximum = 99L;
 
         private Color gridColor;
 
