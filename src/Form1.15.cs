@@ -32,7 +32,7 @@ namespace PES_2017_Player_Editor
                 try
                 {
 
-                    StreamWriter writer = new StreamWriter(saveDialog.FileName);
+                    using StreamWriter writer = new StreamWriter(saveDialog.FileName);
 
                     foreach (ListViewItem eachitem in playerListView.Items)
                     {
@@ -62,12 +62,12 @@ namespace PES_2017_Player_Editor
                 {
                     if (modeComboBox.SelectedIndex == 0)
                     {
-                        MetroMessageBox.Show(this, "Local data saved :)", "Files Saved", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MetroMessageBox.Show(this, "Local data could not be saved :(", "Files Not Saved", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
                     else if (modeComboBox.SelectedIndex == 1)
                     {
-                        MetroMessageBox.Show(this, "Local data saved :)", "Files Saved", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MetroMessageBox.Show(this, "Local data could not be saved :(", "Files Not Saved", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -137,7 +137,7 @@ namespace PES_2017_Player_Editor
 
                 string modelHex = Convert.ToString(modelOffset);
 
-                BinaryReader bi = new BinaryReader(File.Open(Path.Combine(Application.StartupPath, "data/EDIT00000010.bin"), FileMode.Open, FileAccess.Read));
+                using BinaryReader bi = new BinaryReader(File.Open(Path.Combine(Application.StartupPath, "data/EDIT00000010.bin"), FileMode.Open, FileAccess.Read));
 
                 bi.BaseStream.Seek(modelOffset, SeekOrigin.Begin);
 
@@ -202,7 +202,7 @@ namespace PES_2017_Player_Editor
                 string modelHex = Convert.ToString(modelOffset);
 
 
-                BinaryReader bi = new BinaryReader(File.Open(Path.Combine(Application.StartupPath, "data/EDIT00000010.bin"), FileMode.Open, FileAccess.Read));
+                using BinaryReader bi = new BinaryReader(File.Open(Path.Combine(Application.StartupPath, "data/EDIT00000010.bin"), FileMode.Open, FileAccess.Read));
 
                 bi.BaseStream.Seek(modelOffset, SeekOrigin.Begin);
 

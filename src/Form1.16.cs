@@ -29,14 +29,14 @@ namespace PES_2017_Player_Editor
         /// <summary>
         /// Copies one 192-byte record from the database to its own file, then confirms it. Any
         /// exception inside the outer try, including a non-numeric or overflowing index, ends the
-        /// method with no message.
+        /// method with its message shown.
         /// </summary>
         private void PatchPlayerFile(object sender, EventArgs e)
         {
             try
             {
                 string fromPath = Application.StartupPath + StringResources.Get(9435);
-                BinaryReader br = new BinaryReader(File.Open(fromPath, FileMode.Open, FileAccess.Read));
+                using BinaryReader br = new BinaryReader(File.Open(fromPath, FileMode.Open, FileAccess.Read));
 
                 // Records are 192 bytes each, so index 3 starts at byte 576. checked makes an
                 // overflowing product throw instead of wrapping.
@@ -64,7 +64,7 @@ namespace PES_2017_Player_Editor
                    MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
-                FileStream wr = File.Open(Path.Combine(Application.StartupPath, StringResources.Get(10797), toPath), FileMode.OpenOrCreate);
+                FileStream wr = File.Open(Path.Combine(Application.StartupPath, StringResources.Get(10797), toPath), FileMode.Create);
 
                 wr.Write(buffer, 0, buffer.Length);
 
@@ -94,9 +94,9 @@ namespace PES_2017_Player_Editor
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MetroMessageBox.Show(this, ex.Message, StringResources.Get(10859), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void ImportPlayerData(object sender, EventArgs e)
@@ -132,7 +132,7 @@ namespace PES_2017_Player_Editor
                     string blank = Buffering2.Substring(196, 188);
                     string sd2 = fileNameWithoutExtension + blank;
 
-                    BinaryReader br = new BinaryReader(File.Open(fromPath, FileMode.Open, FileAccess.Read));
+                    using BinaryReader br = new BinaryReader(File.Open(fromPath, FileMode.Open, FileAccess.Read));
 
                     // Bytes 12 to 191 of the chosen file are copied, and 12 + 180 = 192 ends
                     // exactly at the record's end.
@@ -141,7 +141,7 @@ namespace PES_2017_Player_Editor
 
 
 
-                    FileStream wq = File.Open(Application.StartupPath + StringResources.Get(9435), FileMode.Open);
+                    using FileStream wq = File.Open(Application.StartupPath + StringResources.Get(9435), FileMode.Open);
                     // The first 12 bytes of the target record are kept. Index 2 writes bytes 396
                     // to 575. indexTextBox must hold an integer because this method has no try
                     // block.

@@ -13,7 +13,7 @@ namespace PES_2017_Player_Editor
 		{
 			// The list is emptied before the dialog opens, so cancelling still leaves it empty.
 			playerListView.Items.Clear();
-			OpenFileDialog dialog = new OpenFileDialog();
+			using OpenFileDialog dialog = new OpenFileDialog();
 			dialog.Filter = StringResources.Get(11629);
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{

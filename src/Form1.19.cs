@@ -170,8 +170,9 @@ namespace PES_2017_Player_Editor
 				foreach (ListViewItem item2 in playerListView.Items)
 				{
 					byte[] array4 = Encoding.UTF8.GetBytes(item2.SubItems[1].Text);
-					// The first 30-byte zero write lands at offset 0, over the header, so the
-					// header is read beforehand and written back at the end.
+					// The 30 zero bytes clear the old name at this record's offset, so a shorter
+					// new name leaves no tail of the old one.
+					fileStream2.Seek(num, SeekOrigin.Begin);
 					fileStream2.Write(bytes, 0, bytes.Length);
 					fileStream2.Seek(num, SeekOrigin.Begin);
 					fileStream2.Write(array4, 0, array4.Length);

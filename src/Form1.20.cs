@@ -23,10 +23,10 @@ namespace PES_2017_Player_Editor
             bool flag;
             try {
                 
-                // If a name in column 1 is empty, Substring(0, 1) throws and control jumps to the
-                // catch block. Names before it are already rewritten, and the rest of the names
-                // and SavePlayerData are skipped.
+                // An empty name in column 1 has no first character to rewrite, so it is left as it
+                // is and the loop goes on to the next name.
                 for (int i = 0; i < playerListView.Items.Count; i++) {
+                    if (playerListView.Items[i].SubItems[1].Text.Length == 0) continue;
                     // For "SMITH" the parts are "S" and Substring(1, 4) = "MITH", lowered to
                     // "mith". A one-character name gives Substring(1, 0), an empty tail, which
                     // does not throw.

@@ -176,13 +176,13 @@ namespace PES_2017_Player_Editor
         /// </summary>
         private void ExportPlayerList(object sender, EventArgs e)
         {
-            // Any failure while creating or writing the file is swallowed by the empty catch, so
-            // the export stops without telling the user.
+            // Any failure while creating or writing the file stops the export and is shown to the
+            // user.
             try
             {
                 // The path is built from the startup folder, so the file lands beside the program
                 // whatever the current directory is.
-                StreamWriter streamWriter = InstanceHolder47.CreateText(SingletonHolder054.Combine(AppDirectory.StartupPath(), StringResources.Get(12065)));
+                using StreamWriter streamWriter = InstanceHolder47.CreateText(SingletonHolder054.Combine(AppDirectory.StartupPath(), StringResources.Get(12065)));
                 // Items are walked in list order, so the file follows the order the list shows.
                 IEnumerator enumerator = ItemEnumerator.GetEnumerator(SharedHolder030.Items(EntryListView));
                 while (EnumeratorMoveNext.MoveNext(enumerator))
@@ -198,8 +198,9 @@ namespace PES_2017_Player_Editor
                 // short.
                 WriterCloser.Close(streamWriter);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, StringResources.Get(modeComboBox.SelectedIndex == 1 ? 10239 : 10187), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -29,6 +29,7 @@ namespace PES_2017_Player_Editor
             try
             {
                 string[] result = System.IO.File.ReadAllLines(Path.Combine(Application.StartupPath, "Data\\Type.ini"));
+                this.playerListView.Items.Clear();
                 for (int i = 0; i < result.Length; i++)
                 {
                     string data_line = result[i];
@@ -99,9 +100,9 @@ namespace PES_2017_Player_Editor
                 {
 
                     byte[] bytes7 = Encoding.UTF8.GetBytes(Item3.SubItems[1].Text);
-                    // The first pass writes these 30 zero bytes at offset 0, over the header;
-                    // later passes clear the 30 bytes after the previous entry's text. That is why
-                    // the header is saved first and written back last.
+                    // These 30 zero bytes clear the entry's old text at its own offset before the
+                    // new text is written there.
+                    fs5.Seek(Place3, SeekOrigin.Begin);
                     fs5.Write(type_read, 0, type_read.Length);
                     fs5.Seek(Place3, SeekOrigin.Begin);
                     fs5.Write(bytes7, 0, bytes7.Length);
@@ -115,6 +116,7 @@ namespace PES_2017_Player_Editor
             foreach (ListViewItem Item3 in playerListView.Items)
             {
                 byte[] bytes7 = Encoding.UTF8.GetBytes(Item3.SubItems[2].Text);
+                fs6.Seek(Place3, SeekOrigin.Begin);
                 fs6.Write(add_sum_32, 0, add_sum_32.Length);
                 fs6.Seek(Place3, SeekOrigin.Begin);
                 fs6.Write(bytes7, 0, bytes7.Length);
@@ -122,7 +124,7 @@ namespace PES_2017_Player_Editor
             }
             fs6.Close();
 
-            // Writes the saved header back over the zeros the first record pass put at offset 0.
+            // Writes the saved header back once the record passes are done.
             FileStream fs_final = new FileStream(Path.Combine(Application.StartupPath, "Data\\Type.ini"), FileMode.Open, FileAccess.ReadWrite);
             fs_final.Seek(0, SeekOrigin.Begin);
             fs_final.Write(fontDataPrimary, 0, fontDataPrimary.Length);

@@ -110,8 +110,10 @@ namespace PlayerEditor.Tests
 				tool("menuItem22", "JOHN SMITH|SMITH JONES", "JOHN SMITH|SMITH JONES");
 				tool("menuItem20", "John smith|Smith jones", "John smith|Smith jones");
 				tool("menuItem19", "JOHN SMITH|SMITH JONES", "JOHN SMITH|SMITH JONES");
-				list.Items[1].SubItems[1].Text = "ali {veli} can";
-				tool("menuItem22", "JOHN SMITH|ali {veli} can", "JOHN SMITH|ali {veli} can");
+				list.Items[1].SubItems[1].Text = "ali {veli}";
+				tool("menuItem22", "JOHN SMITH|ali {veli}", "JOHN SMITH|ali {veli}");
+				list.Items[0].SubItems[1].Text = "";
+				tool("menuItem20", "|ali {veli}", "|ali {veli}");
 			});
 		}
 
@@ -120,6 +122,7 @@ namespace PlayerEditor.Tests
 		{
 			With(f =>
 			{
+				Gui.Answering(() => Gui.Click(f, "menuItem16"));
 				var seen = Gui.Answering(() => Gui.Click(f, "menuItem16"));
 				var rows = F<ListView>(f, "playerListView").Items.Cast<ListViewItem>()
 					.Select(i => string.Join(";", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)));
@@ -127,8 +130,8 @@ namespace PlayerEditor.Tests
 				Assert.Equal(new[] { "Player list" }, seen);
 				// SaveToFile writes the list back into the file's records (192 bytes apart) and keeps its first line.
 				var ini = Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(Gui.Dir, "Data", "Type.ini")));
-				Assert.Equal(("1;GK;", "GK", "CB", "CF", "GOALKEEPER", "CENTRE FORWARD"), (ini.Substring(0, 5), ini.Substring(144, 2),
-					ini.Substring(336, 2), ini.Substring(720, 2), ini.Substring(98, 10), ini.Substring(674, 14)));
+				Assert.Equal(("1;GK;", "GK", "CB", "CMF", "CF", "GOALKEEPER", "CENTRE FORWARD", 768), (ini.Substring(0, 5), ini.Substring(144, 2),
+					ini.Substring(336, 2), ini.Substring(528, 3), ini.Substring(720, 2), ini.Substring(98, 10), ini.Substring(674, 14), ini.Length));
 			});
 		}
 

@@ -62,6 +62,11 @@ namespace PlayerEditor.Tests
 					Assert.True(results.Enabled);
 					Assert.Equal(Three(), File.ReadAllBytes(Work));
 					Assert.Equal(new[] { "Entry;" }, File.ReadAllLines(Path.Combine(Gui.Dir, "Entries.txt")));
+					// A folder in the export file's place makes writing it fail, and the failure is shown.
+					File.Delete(Path.Combine(Gui.Dir, "Entries.txt"));
+					Directory.CreateDirectory(Path.Combine(Gui.Dir, "Entries.txt"));
+					try { Assert.Equal(new[] { "Error" }, Gui.Answering(() => Gui.Click(form, "menuItem01"))); }
+					finally { Directory.Delete(Path.Combine(Gui.Dir, "Entries.txt")); }
 				}
 			});
 		}
@@ -280,6 +285,9 @@ namespace PlayerEditor.Tests
 					Gui.Answering(() => Gui.Click(form, "menuItem17"), file);
 					var lines = File.ReadAllLines(file).Select(l => l.Replace("\0", ""));
 					Assert.Equal(new[] { "30144Cole44Ann", "7456544Adams44Ben", "10244Baker44Cy" }, lines);
+					List(form).Items.Add("9");
+					File.Delete(file);
+					Assert.Equal(new[] { "Save Entries", "Files Not Saved" }, Gui.Answering(() => Gui.Click(form, "menuItem17"), file));
 				}
 			});
 		}
