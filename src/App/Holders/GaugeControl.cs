@@ -50,27 +50,27 @@ namespace App.Holders
 
         public GaugeControl()
         {
-            gridColor = InstanceHolder104.Invoke(150, 179, 179, 179);
-            tickColor = InstanceHolder104.Invoke(190, 179, 179,
+            gridColor = Color.FromArgb(150, 179, 179, 179);
+            tickColor = Color.FromArgb(190, 179, 179,
                 179);
             faceColor =
-                InstanceHolder072.Invoke(39, 96, 103);
-            needleColor = InstanceHolder104.Invoke(80, 121, 240,
+                Color.FromArgb(39, 96, 103);
+            needleColor = Color.FromArgb(80, 121, 240,
                 236);
             accentColor =
-                InstanceHolder072.Invoke(41, 174, 179);
+                Color.FromArgb(41, 174, 179);
             // UserPaint with AllPaintingInWmPaint and OptimizedDoubleBuffer keeps all drawing in
             // OnPaint on a back buffer, which avoids flicker. ResizeRedraw repaints the whole
             // control after every resize.
-            StyleSetter.Invoke(this,
+            SetStyle(
                 ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint |
                 ControlStyles.OptimizedDoubleBuffer, true);
-            SingletonHolder118.Call(this, true);
-            SharedInstanceHolder016.Call(this,
-                InstanceHolder072.Invoke(60, 70, 73));
-            SizeSetter.Invoke(this, new Size(160, 80));
-            FontAssigner.Call(this,
-                new Font(StringResources.Get(1143), 12f));
+            DoubleBuffered = true;
+            BackColor =
+                Color.FromArgb(60, 70, 73);
+            Size = new Size(160, 80);
+            Font =
+                new Font(StringResources.Get(1143), 12f);
         }
 
         public long Value1
@@ -83,7 +83,7 @@ namespace App.Holders
                 // and Maximum properties.
                 if (value <= maximum &&
                     value >= minimum) value1 = value;
-                InstanceHolder056.Invoke(this);
+                Invalidate();
             }
         }
 
@@ -94,7 +94,7 @@ namespace App.Holders
             {
                 if (value <= maximum &&
                     value >= minimum) value2 = value;
-                InstanceHolder056.Invoke(this);
+                Invalidate();
             }
         }
 
@@ -105,7 +105,7 @@ namespace App.Holders
             {
                 if (value <= maximum &&
                     value >= minimum) value3 = value;
-                InstanceHolder056.Invoke(this);
+                Invalidate();
             }
         }
 
@@ -116,7 +116,7 @@ namespace App.Holders
             {
                 if (value <= maximum &&
                     value >= minimum) value4 = value;
-                InstanceHolder056.Invoke(this);
+                Invalidate();
             }
         }
 
@@ -127,7 +127,7 @@ namespace App.Holders
             {
                 if (value <= maximum &&
                     value >= minimum) value5 = value;
-                InstanceHolder056.Invoke(this);
+                Invalidate();
             }
         }
 
@@ -138,7 +138,7 @@ namespace App.Holders
             {
                 if (value <= maximum &&
                     value >= minimum) value6 = value;
-                InstanceHolder056.Invoke(this);
+                Invalidate();
             }
         }
 
@@ -170,7 +170,7 @@ namespace App.Holders
                 if (!flag) value3 = maximum;
                 flag = value1 <= maximum;
                 if (!flag) value1 = maximum;
-                InstanceHolder056.Invoke(this);
+                Invalidate();
             }
         }
 
@@ -201,12 +201,12 @@ namespace App.Holders
                 if (!flag) value1 = minimum;
                 flag = value5 >= minimum;
                 if (!flag) value5 = minimum;
-                InstanceHolder056.Invoke(this);
+                Invalidate();
             }
         }
 
         /// <summary>
-        /// Unlike the Value setters, these colour setters make no InstanceHolder056 call, so a new
+        /// Unlike the Value setters, these colour setters make no Invalidate call, so a new
         /// colour shows at the next paint.
         /// </summary>
         [Category("Colors")]
@@ -246,139 +246,123 @@ namespace App.Holders
 
         protected override void OnResize(EventArgs e)
         {
-            InstanceHolder031.Invoke(this, e);
-            InstanceHolder015.Invoke(this, 118);
-            InstanceHolder0122.Invoke(this, 118);
+            base.OnResize(e);
+            Width = 118;
+            Height = 118;
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            PaintBuffer.Canvas = InstanceHolder05.Invoke(
-                WidthGetter.Invoke(this),
-                SingletonHolder003.Invoke(this));
+            PaintBuffer.Canvas = new Bitmap(
+                Width,
+                Height);
             PaintBuffer.CanvasGraphics =
-                InstanceHolder002.Invoke(
+                Graphics.FromImage(
                     PaintBuffer.Canvas);
             drawWidth =
-                checked(WidthGetter.Invoke(this) - 1);
+                checked(Width - 1);
             drawHeight =
-                checked(SingletonHolder003.Invoke(this) - 1);
+                checked(Height - 1);
             var canvasGraphics = PaintBuffer.CanvasGraphics;
-            InstanceHolder02.Call(canvasGraphics, SmoothingMode.HighQuality);
-            PixelOffsetSetter.Call(canvasGraphics, PixelOffsetMode.HighQuality);
-            SharedInstanceHolder071.Call(canvasGraphics,
-                System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-            SingletonHolder015.Call(canvasGraphics,
-                SharedInstanceHolder022.Call(this));
+            canvasGraphics.SmoothingMode = SmoothingMode.HighQuality;
+            canvasGraphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
+            canvasGraphics.TextRenderingHint =
+                System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            canvasGraphics.Clear(
+                BackColor);
             var bufferGraphics = PaintBuffer.CanvasGraphics;
-            InstanceHolder02.Call(bufferGraphics, SmoothingMode.HighQuality);
-            PixelOffsetSetter.Call(bufferGraphics, PixelOffsetMode.HighQuality);
-            SharedInstanceHolder071.Call(bufferGraphics,
-                System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
-            BasePaintInvoker.Invoke(this, e);
-            GraphicsDisposer.Call(
-                PaintBuffer.CanvasGraphics);
-            SharedHolder128.Call(
-                SharedInstanceHolder045.Call(e),
-                InterpolationMode.HighQualityBicubic);
-            ImageDrawer.Call(
-                SharedInstanceHolder045.Call(e),
+            bufferGraphics.SmoothingMode = SmoothingMode.HighQuality;
+            bufferGraphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
+            bufferGraphics.TextRenderingHint =
+                System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            base.OnPaint(e);
+            PaintBuffer.CanvasGraphics.Dispose();
+            e.Graphics.InterpolationMode =
+                InterpolationMode.HighQualityBicubic;
+            e.Graphics.DrawImage(
                 PaintBuffer.Canvas, 0, 0);
-            BitmapDisposer.Call(
-                PaintBuffer.Canvas);
+            PaintBuffer.Canvas.Dispose();
             const int gaugeSize = 117;
             // Each rating is shifted to 0..59 (40 gives 0, 99 gives 59) and divided by 59 to get a
             // fraction of its arm. Around (53, 59), the left vertices reach 47 across and 27 up or
             // down, while the right vertices reach 59 across. For example, Value3 = 70 gives
             // 30/59, so x ≈ 53 − 23.9 = 29.1 and y ≈ 59 − 13.7 = 45.3.
-            var value3Delta = SingletonHolder053.Invoke(
-                Value3 - 40L);
+            var value3Delta = (double)(Value3 - 40L);
             var point0X = 53.0 - value3Delta / 59.0 * 47.0;
             var point0Y = 59.0 - value3Delta / 59.0 * 27.0;
-            var value5Delta = SingletonHolder053.Invoke(
-                Value5 - 40L);
+            var value5Delta = (double)(Value5 - 40L);
             var point1X = 53.0 - value5Delta / 59.0 * 47.0;
             var point1Y = 59.0 + value5Delta / 59.0 * 27.0;
             var value4Delta =
-                SingletonHolder053.Invoke(
-                    Value4 - 40L);
+                (double)(Value4 - 40L);
             var point3X = 53.0 + value4Delta;
             var point3Y = 59.0 + value4Delta / 59.0 * 27.0;
             var value2Delta =
-                SingletonHolder053.Invoke(Value2 -
+                (double)(Value2 -
                                           40L);
             var point4X = 53.0 + value2Delta / 59.0 * 59.0;
             var point4Y = 59.0 - value2Delta / 59.0 * 27.0;
-            var value1Delta = SingletonHolder053.Invoke(
-                Value1 - 40L);
+            var value1Delta = (double)(Value1 - 40L);
             // Screen y grows downward, so subtracting moves the top vertex up. Value1 = 99 gives y
             // = 0, and Value1 = 40 leaves y at 59.
             var point5Y = 59.0 - value1Delta / 59.0 * 59.0;
-            var value6Delta = SingletonHolder053.Invoke(
-                Value6 - 40L);
+            var value6Delta = (double)(Value6 - 40L);
             var point2Y = 59.0 + value6Delta / 59.0 * 59.0;
             // The vertices go round the hexagon in order: upper-left (Value3), lower-left
             // (Value5), bottom (Value6), lower-right (Value4), upper-right (Value2), top (Value1).
             // Any other order would make the polygon cross itself.
             var points = new Point[6];
             ref var point0 = ref points[0];
-            point0 = new Point(SingletonHolder050.Invoke(point0X),
-                SingletonHolder050.Invoke(point0Y));
+            point0 = new Point(Convert.ToInt32(point0X),
+                Convert.ToInt32(point0Y));
             ref var point1 = ref points[1];
-            point1 = new Point(SingletonHolder050.Invoke(point1X),
-                SingletonHolder050.Invoke(point1Y));
+            point1 = new Point(Convert.ToInt32(point1X),
+                Convert.ToInt32(point1Y));
             ref var point2 = ref points[2];
             // 117 / 2 is integer division, so the top and bottom vertices sit at x = 58.
-            point2 = new Point(gaugeSize / 2, SingletonHolder050.Invoke(point2Y));
+            point2 = new Point(gaugeSize / 2, Convert.ToInt32(point2Y));
             ref var point3 = ref points[3];
-            point3 = new Point(SingletonHolder050.Invoke(point3X),
-                SingletonHolder050.Invoke(point3Y));
+            point3 = new Point(Convert.ToInt32(point3X),
+                Convert.ToInt32(point3Y));
             ref var point4 = ref points[4];
-            point4 = new Point(SingletonHolder050.Invoke(point4X),
-                SingletonHolder050.Invoke(point4Y));
+            point4 = new Point(Convert.ToInt32(point4X),
+                Convert.ToInt32(point4Y));
             ref var point5 = ref points[5];
-            point5 = new Point(gaugeSize / 2, SingletonHolder050.Invoke(point5Y));
+            point5 = new Point(gaugeSize / 2, Convert.ToInt32(point5Y));
             var polygon = points;
-            PixelOffsetSetter.Call(
-                SharedInstanceHolder045.Call(e), PixelOffsetMode.HighQuality);
+            e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
             // The drawing order sets the stacking: outer disc, inner disc, filled hexagon,
             // outline, and finally the centre dot on top.
-            EllipseFiller.Call(
-                SharedInstanceHolder045.Call(e),
-                BrushFactory.Invoke(gridColor),
+            e.Graphics.FillEllipse(
+                new SolidBrush(gridColor),
                 0, 0, 118, 118);
-            PixelOffsetSetter.Call(
-                SharedInstanceHolder045.Call(e), PixelOffsetMode.HighQuality);
+            e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
             // The outer disc is fixed at 118 pixels, but this inner disc follows the control size.
             // For a 118 by 118 control, drawWidth is 117 and the inner disc is 97 across, inset by
             // 10 pixels.
-            EllipseFiller.Call(
-                SharedInstanceHolder045.Call(e),
-                BrushFactory.Invoke(tickColor),
+            e.Graphics.FillEllipse(
+                new SolidBrush(tickColor),
                 10, 10, drawWidth - 20, drawHeight - 20);
-            SharedHolder112.Call(
-                SharedInstanceHolder045.Call(e),
-                BrushFactory.Invoke(needleColor),
+            e.Graphics.FillPolygon(
+                new SolidBrush(needleColor),
                 polygon);
-            var pen = InstanceHolder131.Invoke(accentColor,
+            var pen = new Pen(accentColor,
                 3f);
             // The pen is released even if drawing the outline throws.
             try
             {
-                PolygonDrawer.Call(
-                    SharedInstanceHolder045.Call(e), pen, polygon);
+                e.Graphics.DrawPolygon(pen, polygon);
             }
             finally
             {
-                if (pen != null) ResourceDisposer.Call(pen);
+                if (pen != null) pen.Dispose();
             }
 
             var rect = default(Rectangle);
             // This 4 by 4 dot spans 57 to 61, so it is centred on (59, 59).
-            RectangleInitializer.Invoke(ref rect, 57, 57, 4, 4);
-            RectEllipseFiller.Call(
-                SharedInstanceHolder045.Call(e),
-                BrushFactory.Invoke(faceColor),
+            rect = new Rectangle(57, 57, 4, 4);
+            e.Graphics.FillEllipse(
+                new SolidBrush(faceColor),
                 rect);
         }
     }
