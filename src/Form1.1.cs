@@ -1,6 +1,7 @@
 using App.Holders;
 using MetroFramework.Forms;
 using System;
+using System.Diagnostics;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using MetroFramework;
@@ -11,16 +12,16 @@ namespace PES_2017_Player_Editor
 	{
 		private void UpdateTooltipForSelection(object sender, EventArgs e)
 		{
-			int num = InstanceHolder63.SelectedIndex(this.modeComboBox);
+			int num = this.modeComboBox.SelectedIndex;
 			// Only indexes 0 and 1 set a tip; any other index, including no selection, leaves the
 			// star control's current tip in place.
 			switch (num)
 			{
 			case 0:
-				SingletonHolder016.SetToolTip(this.helpToolTip, this.starControl, StringResources.Get(12438));
+				this.helpToolTip.SetToolTip(this.starControl, StringResources.Get(12438));
 				break;
 			case 1:
-				SingletonHolder016.SetToolTip(this.helpToolTip, this.starControl, StringResources.Get(12473));
+				this.helpToolTip.SetToolTip(this.starControl, StringResources.Get(12473));
 				break;
 			}
 		}
@@ -28,46 +29,46 @@ namespace PES_2017_Player_Editor
 		private void CountStatChanges(object sender, EventArgs e)
 		{
 			// A changed control steps one towards its rating, however far its value moved.
-			if (RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value3), SingletonHolder056.GetValue(this.firstUpDown)))
+			if (RangeValidator.IsDifferent(this.dataLoader.Value3, this.firstUpDown.Value))
 			{
-				this.dataLoader.Value3 += SingletonHolder020.Wrap(this.dataLoader.Value3) < SingletonHolder056.GetValue(this.firstUpDown) ? 1L : -1L;
+				this.dataLoader.Value3 += this.dataLoader.Value3 < this.firstUpDown.Value ? 1L : -1L;
 			}
-			if (RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value4), SingletonHolder056.GetValue(this.RatingUpDown1)))
+			if (RangeValidator.IsDifferent(this.dataLoader.Value4, this.RatingUpDown1.Value))
 			{
-				this.dataLoader.Value4 += SingletonHolder020.Wrap(this.dataLoader.Value4) < SingletonHolder056.GetValue(this.RatingUpDown1) ? 1L : -1L;
+				this.dataLoader.Value4 += this.dataLoader.Value4 < this.RatingUpDown1.Value ? 1L : -1L;
 			}
-			if (RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value2), SingletonHolder056.GetValue(this.fourthUpDown)))
+			if (RangeValidator.IsDifferent(this.dataLoader.Value2, this.fourthUpDown.Value))
 			{
-				this.dataLoader.Value2 += SingletonHolder020.Wrap(this.dataLoader.Value2) < SingletonHolder056.GetValue(this.fourthUpDown) ? 1L : -1L;
+				this.dataLoader.Value2 += this.dataLoader.Value2 < this.fourthUpDown.Value ? 1L : -1L;
 			}
-			if (RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value5), SingletonHolder056.GetValue(this.RatingUpDown3)))
+			if (RangeValidator.IsDifferent(this.dataLoader.Value5, this.RatingUpDown3.Value))
 			{
-				this.dataLoader.Value5 += SingletonHolder020.Wrap(this.dataLoader.Value5) < SingletonHolder056.GetValue(this.RatingUpDown3) ? 1L : -1L;
+				this.dataLoader.Value5 += this.dataLoader.Value5 < this.RatingUpDown3.Value ? 1L : -1L;
 			}
-			if (RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value1), SingletonHolder056.GetValue(this.minSpeedValue)))
+			if (RangeValidator.IsDifferent(this.dataLoader.Value1, this.minSpeedValue.Value))
 			{
-				this.dataLoader.Value1 += SingletonHolder020.Wrap(this.dataLoader.Value1) < SingletonHolder056.GetValue(this.minSpeedValue) ? 1L : -1L;
+				this.dataLoader.Value1 += this.dataLoader.Value1 < this.minSpeedValue.Value ? 1L : -1L;
 			}
 			// Category index 0 compares Value6 with RatingSpinner5, any other index with
 			// RatingUpDown6; the two tests exclude each other, so Value6 steps at most once per
 			// call.
-			if (InstanceHolder63.SelectedIndex(this.categoryCombo) == 0)
+			if (this.categoryCombo.SelectedIndex == 0)
 			{
-				if (RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value6), SingletonHolder056.GetValue(this.RatingSpinner5)))
+				if (RangeValidator.IsDifferent(this.dataLoader.Value6, this.RatingSpinner5.Value))
 				{
-					this.dataLoader.Value6 += SingletonHolder020.Wrap(this.dataLoader.Value6) < SingletonHolder056.GetValue(this.RatingSpinner5) ? 1L : -1L;
+					this.dataLoader.Value6 += this.dataLoader.Value6 < this.RatingSpinner5.Value ? 1L : -1L;
 				}
 			}
-			if (InstanceHolder63.SelectedIndex(this.categoryCombo) != 0 && RangeValidator.IsDifferent(SingletonHolder020.Wrap(this.dataLoader.Value6), SingletonHolder056.GetValue(this.RatingUpDown6)))
+			if (this.categoryCombo.SelectedIndex != 0 && RangeValidator.IsDifferent(this.dataLoader.Value6, this.RatingUpDown6.Value))
 			{
-				this.dataLoader.Value6 += SingletonHolder020.Wrap(this.dataLoader.Value6) < SingletonHolder056.GetValue(this.RatingUpDown6) ? 1L : -1L;
+				this.dataLoader.Value6 += this.dataLoader.Value6 < this.RatingUpDown6.Value ? 1L : -1L;
 			}
 		}
 
 		private void OpenSearchLink(object sender, EventArgs e)
 		{
 			// The entered text goes between two resource strings.
-			InstanceHolder122.Start(InstanceHolder048.Join(StringResources.Get(12502), SharedHolder060.GetText(this.metroTextBox05), StringResources.Get(12593)));
+			Process.Start(StringResources.Get(12502) + this.metroTextBox05.Text + StringResources.Get(12593));
 		}
 	}
 }

@@ -26,23 +26,23 @@ namespace PES_2017_Player_Editor
 		/// </summary>
 		private void HandleOpenFileClick(object sender, EventArgs e)
 		{
-			OpenFileDialog openFileDialog = InstanceHolder1042.CreateOpenFileDialog();
+			OpenFileDialog openFileDialog = new OpenFileDialog();
 			// Only modes 0 and 1 set this dialog property; any other index leaves it at its
 			// default.
-			if (InstanceHolder63.SelectedIndex(modeComboBox) == 0)
+			if (modeComboBox.SelectedIndex == 0)
 			{
-				MessageDisplay.Apply(openFileDialog, StringResources.Get(11201));
+				openFileDialog.Title = StringResources.Get(11201);
 			}
-			else if (InstanceHolder63.SelectedIndex(modeComboBox) == 1)
+			else if (modeComboBox.SelectedIndex == 1)
 			{
-				MessageDisplay.Apply(openFileDialog, StringResources.Get(11224));
+				openFileDialog.Title = StringResources.Get(11224);
 			}
-			SingletonHolder058.Apply(openFileDialog, StringResources.Get(11243));
-			SingletonHolder010.Apply(openFileDialog, StringResources.Get(11302));
+			openFileDialog.FileName = StringResources.Get(11243);
+			openFileDialog.Filter = StringResources.Get(11302);
 
 			// Cancelling returns before anything is copied, so the form keeps the values from the
 			// last load.
-			if (!(InstanceHolder17.ShowDialog(openFileDialog) == DialogResult.OK))
+			if (!(openFileDialog.ShowDialog() == DialogResult.OK))
 			{
 				return;
 			}
@@ -50,164 +50,164 @@ namespace PES_2017_Player_Editor
 			{
 				// The final true lets this copy overwrite one left by an earlier open. The reads
 				// below go through PlayerOffsets.FilePath, not the path picked in the dialog.
-				InstanceHolder025.Copy(SingletonHolder102.GetFileName(openFileDialog), SingletonHolder054.Combine(AppDirectory.StartupPath(), StringResources.Get(11323)), true);
+				File.Copy(openFileDialog.FileName, Application.StartupPath + StringResources.Get(11323), true);
 				PlayerOffsets playerOffsets = new PlayerOffsets();
 				// These two boxes are filled before any bytes are read. metroTextBox05 later
 				// supplies the text of the closing message.
-				SingletonHolder061.SetText(metroTextBox06, InstanceHolder0612.ToText(PlayerOffsets.GetFirstText()));
-				SingletonHolder061.SetText(metroTextBox05, InstanceHolder0612.ToText(PlayerOffsets.GetSecondText()));
+				metroTextBox06.Text = PlayerOffsets.GetFirstText();
+				metroTextBox05.Text = PlayerOffsets.GetSecondText();
 				// Each group reads the whole file again into its own stream and reader, so groups
 				// share no state and can be moved or dropped one at a time. The only ordering rule
 				// is that numericUpDown38 must be filled before the ini lookup below.
-				byte[] buffer = InstanceHolder144.ReadAllBytes(PlayerOffsets.FilePath);
-				MemoryStream memoryStream = InstanceHolder090.CreateStream(buffer);
-				BinaryReader binaryReader = SingletonHolder101.CreateReader(memoryStream, TextEncoding);
-				StreamSeeker.Seek(memoryStream, PlayerOffsets.Offset01, SeekOrigin.Begin);
-				byte[] bytes = InstanceHolder52.ReadBytes(binaryReader, 4);
-				uint num = InstanceHolder120.ToUInt32(bytes, 0);
-				uint address = InstanceHolder109.Parse(InstanceHolder028.ToText(ref num));
+				byte[] buffer = File.ReadAllBytes(PlayerOffsets.FilePath);
+				MemoryStream memoryStream = new MemoryStream(buffer);
+				BinaryReader binaryReader = new BinaryReader(memoryStream, TextEncoding);
+				memoryStream.Seek(PlayerOffsets.Offset01, SeekOrigin.Begin);
+				byte[] bytes = binaryReader.ReadBytes(4);
+				uint num = BitConverter.ToUInt32(bytes, 0);
+				uint address = uint.Parse(num.ToString());
 				// The 32-bit value becomes base-2 text padded to 32 characters. Index 0 is
 				// therefore the most significant bit, and index p stands for mask 1 << (31 - p).
 				// Each Substring(start, len) below equals (value >> (32 - start - len)) & ((1 <<
 				// len) - 1). The padding keeps those positions fixed when the high bits are zero.
-				string value = CharConverter.PadLeft(InstanceHolder0272.ToBase(address, 2), 32, '0');
+				string value = Convert.ToString(address, 2).PadLeft(32, '0');
 				// Positions 0-15 are the upper half: (value >> 16) & 0xFFFF, range 0 to 65535. The
 				// lower 16 bits at this offset are not read. For a word of 0x00030000 this gives
 				// 3.
-				long value2 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value, 0, 16), 2);
+				long value2 = Convert.ToInt64(value.Substring(0, 16), 2);
 				// If writing a decoded value to a control throws, the exception reaches the outer
 				// catch and the fields after it are not loaded.
-				ControlWriter.SetValue(numericUpDown38, SingletonHolder020.ToDecimal(value2));
-				StreamCloser.CloseStream(memoryStream);
-				SharedHolder006.CloseReader(binaryReader);
-				buffer = InstanceHolder144.ReadAllBytes(PlayerOffsets.FilePath);
-				MemoryStream memoryStream2 = InstanceHolder090.CreateStream(buffer);
-				BinaryReader binaryReader2 = SingletonHolder101.CreateReader(memoryStream2, TextEncoding);
-				StreamSeeker.Seek(memoryStream2, PlayerOffsets.Offset02, SeekOrigin.Begin);
-				bytes = InstanceHolder52.ReadBytes(binaryReader2, 4);
-				uint num2 = InstanceHolder120.ToUInt32(bytes, 0);
-				uint address2 = InstanceHolder109.Parse(InstanceHolder028.ToText(ref num2));
-				string value3 = CharConverter.PadLeft(InstanceHolder0272.ToBase(address2, 2), 32, '0');
+				ControlWriter.SetValue(numericUpDown38, value2);
+				memoryStream.Close();
+				binaryReader.Close();
+				buffer = File.ReadAllBytes(PlayerOffsets.FilePath);
+				MemoryStream memoryStream2 = new MemoryStream(buffer);
+				BinaryReader binaryReader2 = new BinaryReader(memoryStream2, TextEncoding);
+				memoryStream2.Seek(PlayerOffsets.Offset02, SeekOrigin.Begin);
+				bytes = binaryReader2.ReadBytes(4);
+				uint num2 = BitConverter.ToUInt32(bytes, 0);
+				uint address2 = uint.Parse(num2.ToString());
+				string value3 = Convert.ToString(address2, 2).PadLeft(32, '0');
 				// Three 8-bit fields at positions 8-15, 16-23 and 24-31, with shifts 16, 8 and 0.
 				// The top byte is ignored.
-				long value4 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value3, 8, 8), 2);
-				ControlWriter.SetValue(numericUpDown34, SingletonHolder020.ToDecimal(value4));
-				long value5 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value3, 16, 8), 2);
-				ControlWriter.SetValue(numericUpDown05, SingletonHolder020.ToDecimal(value5));
-				long value6 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value3, 24, 8), 2);
-				ControlWriter.SetValue(numericUpDown06, SingletonHolder020.ToDecimal(value6));
-				StreamCloser.CloseStream(memoryStream2);
-				SharedHolder006.CloseReader(binaryReader2);
-				buffer = InstanceHolder144.ReadAllBytes(PlayerOffsets.FilePath);
-				MemoryStream memoryStream3 = InstanceHolder090.CreateStream(buffer);
-				BinaryReader binaryReader3 = SingletonHolder101.CreateReader(memoryStream3, TextEncoding);
-				StreamSeeker.Seek(memoryStream3, PlayerOffsets.Offset03, SeekOrigin.Begin);
-				bytes = InstanceHolder52.ReadBytes(binaryReader3, 4);
-				uint num3 = InstanceHolder120.ToUInt32(bytes, 0);
-				uint address3 = InstanceHolder109.Parse(InstanceHolder028.ToText(ref num3));
-				string value7 = CharConverter.PadLeft(InstanceHolder0272.ToBase(address3, 2), 32, '0');
+				long value4 = Convert.ToInt64(value3.Substring(8, 8), 2);
+				ControlWriter.SetValue(numericUpDown34, value4);
+				long value5 = Convert.ToInt64(value3.Substring(16, 8), 2);
+				ControlWriter.SetValue(numericUpDown05, value5);
+				long value6 = Convert.ToInt64(value3.Substring(24, 8), 2);
+				ControlWriter.SetValue(numericUpDown06, value6);
+				memoryStream2.Close();
+				binaryReader2.Close();
+				buffer = File.ReadAllBytes(PlayerOffsets.FilePath);
+				MemoryStream memoryStream3 = new MemoryStream(buffer);
+				BinaryReader binaryReader3 = new BinaryReader(memoryStream3, TextEncoding);
+				memoryStream3.Seek(PlayerOffsets.Offset03, SeekOrigin.Begin);
+				bytes = binaryReader3.ReadBytes(4);
+				uint num3 = BitConverter.ToUInt32(bytes, 0);
+				uint address3 = uint.Parse(num3.ToString());
+				string value7 = Convert.ToString(address3, 2).PadLeft(32, '0');
 				// A 4-bit field at the top (shift 28), stored from zero and shown from one, so the
 				// range is 1 to 16. Stored 5 displays as 6.
-				long value8 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value7, 0, 4), 2);
-				ControlWriter.SetValue(numericUpDown04, SingletonHolder020.ToDecimal(value8 + 1));
+				long value8 = Convert.ToInt64(value7.Substring(0, 4), 2);
+				ControlWriter.SetValue(numericUpDown04, value8 + 1);
 				// The four 7-bit fields at positions 4, 11, 18 and 25 use shifts 21, 14, 7 and 0,
 				// each with range 0 to 127. The bit pattern 1001011 reads as 75.
-				long value9 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value7, 4, 7), 2);
-				ControlWriter.SetValue(firstUpDown, SingletonHolder020.ToDecimal(value9));
-				long value10 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value7, 11, 7), 2);
-				ControlWriter.SetValue(RatingSpinner5, SingletonHolder020.ToDecimal(value10));
-				long value11 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value7, 18, 7), 2);
-				ControlWriter.SetValue(RatingUpDown6, SingletonHolder020.ToDecimal(value11));
-				long value12 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value7, 25, 7), 2);
-				ControlWriter.SetValue(numColorSpinnerOne, SingletonHolder020.ToDecimal(value12));
-				StreamCloser.CloseStream(memoryStream3);
-				SharedHolder006.CloseReader(binaryReader3);
-				buffer = InstanceHolder144.ReadAllBytes(PlayerOffsets.FilePath);
-				MemoryStream memoryStream4 = InstanceHolder090.CreateStream(buffer);
-				BinaryReader binaryReader4 = SingletonHolder101.CreateReader(memoryStream4, TextEncoding);
-				StreamSeeker.Seek(memoryStream4, PlayerOffsets.Offset04, SeekOrigin.Begin);
-				bytes = InstanceHolder52.ReadBytes(binaryReader4, 4);
-				uint num4 = InstanceHolder120.ToUInt32(bytes, 0);
-				uint address4 = InstanceHolder109.Parse(InstanceHolder028.ToText(ref num4));
-				string value13 = CharConverter.PadLeft(InstanceHolder0272.ToBase(address4, 2), 32, '0');
+				long value9 = Convert.ToInt64(value7.Substring(4, 7), 2);
+				ControlWriter.SetValue(firstUpDown, value9);
+				long value10 = Convert.ToInt64(value7.Substring(11, 7), 2);
+				ControlWriter.SetValue(RatingSpinner5, value10);
+				long value11 = Convert.ToInt64(value7.Substring(18, 7), 2);
+				ControlWriter.SetValue(RatingUpDown6, value11);
+				long value12 = Convert.ToInt64(value7.Substring(25, 7), 2);
+				ControlWriter.SetValue(numColorSpinnerOne, value12);
+				memoryStream3.Close();
+				binaryReader3.Close();
+				buffer = File.ReadAllBytes(PlayerOffsets.FilePath);
+				MemoryStream memoryStream4 = new MemoryStream(buffer);
+				BinaryReader binaryReader4 = new BinaryReader(memoryStream4, TextEncoding);
+				memoryStream4.Seek(PlayerOffsets.Offset04, SeekOrigin.Begin);
+				bytes = binaryReader4.ReadBytes(4);
+				uint num4 = BitConverter.ToUInt32(bytes, 0);
+				uint address4 = uint.Parse(num4.ToString());
+				string value13 = Convert.ToString(address4, 2).PadLeft(32, '0');
 				// Bit 0 is skipped. The 3-bit field at positions 1-3 (shift 28) shows 1 to 8 after
 				// the +1; the 7-bit fields follow the same layout as the previous word.
-				long value14 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value13, 1, 3), 2);
-				ControlWriter.SetValue(numRatingTwo, SingletonHolder020.ToDecimal(value14 + 1));
-				long value15 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value13, 4, 7), 2);
-				ControlWriter.SetValue(numericUpDown32, SingletonHolder020.ToDecimal(value15));
-				long value16 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value13, 11, 7), 2);
-				ControlWriter.SetValue(numericUpDown20, SingletonHolder020.ToDecimal(value16));
-				long value17 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value13, 18, 7), 2);
-				ControlWriter.SetValue(minSpeedValue, SingletonHolder020.ToDecimal(value17));
-				long value18 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value13, 25, 7), 2);
-				ControlWriter.SetValue(fourthUpDown, SingletonHolder020.ToDecimal(value18));
-				StreamCloser.CloseStream(memoryStream4);
-				SharedHolder006.CloseReader(binaryReader4);
-				buffer = InstanceHolder144.ReadAllBytes(PlayerOffsets.FilePath);
-				MemoryStream memoryStream5 = InstanceHolder090.CreateStream(buffer);
-				BinaryReader binaryReader5 = SingletonHolder101.CreateReader(memoryStream5, TextEncoding);
-				StreamSeeker.Seek(memoryStream5, PlayerOffsets.Offset05, SeekOrigin.Begin);
-				bytes = InstanceHolder52.ReadBytes(binaryReader5, 4);
-				uint num5 = InstanceHolder120.ToUInt32(bytes, 0);
-				uint address5 = InstanceHolder109.Parse(InstanceHolder028.ToText(ref num5));
-				string value19 = CharConverter.PadLeft(InstanceHolder0272.ToBase(address5, 2), 32, '0');
+				long value14 = Convert.ToInt64(value13.Substring(1, 3), 2);
+				ControlWriter.SetValue(numRatingTwo, value14 + 1);
+				long value15 = Convert.ToInt64(value13.Substring(4, 7), 2);
+				ControlWriter.SetValue(numericUpDown32, value15);
+				long value16 = Convert.ToInt64(value13.Substring(11, 7), 2);
+				ControlWriter.SetValue(numericUpDown20, value16);
+				long value17 = Convert.ToInt64(value13.Substring(18, 7), 2);
+				ControlWriter.SetValue(minSpeedValue, value17);
+				long value18 = Convert.ToInt64(value13.Substring(25, 7), 2);
+				ControlWriter.SetValue(fourthUpDown, value18);
+				memoryStream4.Close();
+				binaryReader4.Close();
+				buffer = File.ReadAllBytes(PlayerOffsets.FilePath);
+				MemoryStream memoryStream5 = new MemoryStream(buffer);
+				BinaryReader binaryReader5 = new BinaryReader(memoryStream5, TextEncoding);
+				memoryStream5.Seek(PlayerOffsets.Offset05, SeekOrigin.Begin);
+				bytes = binaryReader5.ReadBytes(4);
+				uint num5 = BitConverter.ToUInt32(bytes, 0);
+				uint address5 = uint.Parse(num5.ToString());
+				string value19 = Convert.ToString(address5, 2).PadLeft(32, '0');
 				// Bits 0-1 are skipped. The 2-bit field at positions 2-3 (shift 28) shows 1 to 4
 				// after the +1.
-				long value20 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value19, 2, 2), 2);
-				ControlWriter.SetValue(numRatingThree, SingletonHolder020.ToDecimal(value20 + 1));
-				long value21 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value19, 4, 7), 2);
-				ControlWriter.SetValue(RatingSpinner2, SingletonHolder020.ToDecimal(value21));
-				long value22 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value19, 11, 7), 2);
-				ControlWriter.SetValue(RatingSpinner3, SingletonHolder020.ToDecimal(value22));
-				long value23 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value19, 18, 7), 2);
-				ControlWriter.SetValue(RatingSpinner4, SingletonHolder020.ToDecimal(value23));
-				long value24 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value19, 25, 7), 2);
-				ControlWriter.SetValue(numericUpDown23, SingletonHolder020.ToDecimal(value24));
-				StreamCloser.CloseStream(memoryStream5);
-				SharedHolder006.CloseReader(binaryReader5);
-				buffer = InstanceHolder144.ReadAllBytes(PlayerOffsets.FilePath);
-				MemoryStream memoryStream6 = InstanceHolder090.CreateStream(buffer);
-				BinaryReader binaryReader6 = SingletonHolder101.CreateReader(memoryStream6, TextEncoding);
-				StreamSeeker.Seek(memoryStream6, PlayerOffsets.Offset06, SeekOrigin.Begin);
-				bytes = InstanceHolder52.ReadBytes(binaryReader6, 4);
-				uint num6 = InstanceHolder120.ToUInt32(bytes, 0);
-				uint address6 = InstanceHolder109.Parse(InstanceHolder028.ToText(ref num6));
-				string value25 = CharConverter.PadLeft(InstanceHolder0272.ToBase(address6, 2), 32, '0');
+				long value20 = Convert.ToInt64(value19.Substring(2, 2), 2);
+				ControlWriter.SetValue(numRatingThree, value20 + 1);
+				long value21 = Convert.ToInt64(value19.Substring(4, 7), 2);
+				ControlWriter.SetValue(RatingSpinner2, value21);
+				long value22 = Convert.ToInt64(value19.Substring(11, 7), 2);
+				ControlWriter.SetValue(RatingSpinner3, value22);
+				long value23 = Convert.ToInt64(value19.Substring(18, 7), 2);
+				ControlWriter.SetValue(RatingSpinner4, value23);
+				long value24 = Convert.ToInt64(value19.Substring(25, 7), 2);
+				ControlWriter.SetValue(numericUpDown23, value24);
+				memoryStream5.Close();
+				binaryReader5.Close();
+				buffer = File.ReadAllBytes(PlayerOffsets.FilePath);
+				MemoryStream memoryStream6 = new MemoryStream(buffer);
+				BinaryReader binaryReader6 = new BinaryReader(memoryStream6, TextEncoding);
+				memoryStream6.Seek(PlayerOffsets.Offset06, SeekOrigin.Begin);
+				bytes = binaryReader6.ReadBytes(4);
+				uint num6 = BitConverter.ToUInt32(bytes, 0);
+				uint address6 = uint.Parse(num6.ToString());
+				string value25 = Convert.ToString(address6, 2).PadLeft(32, '0');
 				// Same layout as the word at Offset04: bit 0 is skipped and a 3-bit field shows 1
 				// to 8.
-				long value26 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value25, 1, 3), 2);
-				ControlWriter.SetValue(numericUpDown113, SingletonHolder020.ToDecimal(value26 + 1));
-				long value27 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value25, 4, 7), 2);
-				ControlWriter.SetValue(RatingSpinner7, SingletonHolder020.ToDecimal(value27));
-				long value28 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value25, 11, 7), 2);
-				ControlWriter.SetValue(RatingUpDown2, SingletonHolder020.ToDecimal(value28));
-				long value29 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value25, 18, 7), 2);
-				ControlWriter.SetValue(RatingUpDown4, SingletonHolder020.ToDecimal(value29));
-				long value30 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value25, 25, 7), 2);
-				ControlWriter.SetValue(RatingUpDown1, SingletonHolder020.ToDecimal(value30));
-				StreamCloser.CloseStream(memoryStream6);
-				SharedHolder006.CloseReader(binaryReader6);
-				buffer = InstanceHolder144.ReadAllBytes(PlayerOffsets.FilePath);
-				MemoryStream memoryStream7 = InstanceHolder090.CreateStream(buffer);
-				BinaryReader binaryReader7 = SingletonHolder101.CreateReader(memoryStream7, TextEncoding);
-				StreamSeeker.Seek(memoryStream7, PlayerOffsets.Offset07, SeekOrigin.Begin);
-				bytes = InstanceHolder52.ReadBytes(binaryReader7, 4);
-				uint num7 = InstanceHolder120.ToUInt32(bytes, 0);
-				uint address7 = InstanceHolder109.Parse(InstanceHolder028.ToText(ref num7));
-				string value31 = CharConverter.PadLeft(InstanceHolder0272.ToBase(address7, 2), 32, '0');
+				long value26 = Convert.ToInt64(value25.Substring(1, 3), 2);
+				ControlWriter.SetValue(numericUpDown113, value26 + 1);
+				long value27 = Convert.ToInt64(value25.Substring(4, 7), 2);
+				ControlWriter.SetValue(RatingSpinner7, value27);
+				long value28 = Convert.ToInt64(value25.Substring(11, 7), 2);
+				ControlWriter.SetValue(RatingUpDown2, value28);
+				long value29 = Convert.ToInt64(value25.Substring(18, 7), 2);
+				ControlWriter.SetValue(RatingUpDown4, value29);
+				long value30 = Convert.ToInt64(value25.Substring(25, 7), 2);
+				ControlWriter.SetValue(RatingUpDown1, value30);
+				memoryStream6.Close();
+				binaryReader6.Close();
+				buffer = File.ReadAllBytes(PlayerOffsets.FilePath);
+				MemoryStream memoryStream7 = new MemoryStream(buffer);
+				BinaryReader binaryReader7 = new BinaryReader(memoryStream7, TextEncoding);
+				memoryStream7.Seek(PlayerOffsets.Offset07, SeekOrigin.Begin);
+				bytes = binaryReader7.ReadBytes(4);
+				uint num7 = BitConverter.ToUInt32(bytes, 0);
+				uint address7 = uint.Parse(num7.ToString());
+				string value31 = Convert.ToString(address7, 2).PadLeft(32, '0');
 				// Bit 0 is skipped in this word. The three 7-bit fields use shifts 24, 17 and 10.
-				long value32 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value31, 1, 7), 2);
-				ControlWriter.SetValue(RatingSpinner1, SingletonHolder020.ToDecimal(value32));
-				long value33 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value31, 8, 7), 2);
-				ControlWriter.SetValue(RatingUpDown5, SingletonHolder020.ToDecimal(value33));
-				long value34 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value31, 15, 7), 2);
-				ControlWriter.SetValue(numColorSpinnerTwo, SingletonHolder020.ToDecimal(value34));
+				long value32 = Convert.ToInt64(value31.Substring(1, 7), 2);
+				ControlWriter.SetValue(RatingSpinner1, value32);
+				long value33 = Convert.ToInt64(value31.Substring(8, 7), 2);
+				ControlWriter.SetValue(RatingUpDown5, value33);
+				long value34 = Convert.ToInt64(value31.Substring(15, 7), 2);
+				ControlWriter.SetValue(numColorSpinnerTwo, value34);
 				// This is a 5-bit field at positions 22-26, which is (value >> 5) & 0x1F, range 0
 				// to 31. The numeric control gets the raw value. The combo maps 0 to 16 one to one
 				// and folds 17 and above into index 17.
-				long value35 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value31, 22, 5), 2);
-				ControlWriter.SetValue(numericUpDown114, SingletonHolder049.ToDecimal(InstanceHolder110.ToInt32(value35)));
+				long value35 = Convert.ToInt64(value31.Substring(22, 5), 2);
+				ControlWriter.SetValue(numericUpDown114, Convert.ToInt32(value35));
 				if (value35 == 0)
 				{
 					ComboIndexSetter.SetIndex(metroComboBox01, 0);
@@ -282,7 +282,7 @@ namespace PES_2017_Player_Editor
 				}
 				// Position 27 is not read. The low 4 bits give 0 to 15, but only 0 to 12 select a
 				// category; 13 to 15 leave the combo as it was.
-				long value36 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value31, 28, 4), 2);
+				long value36 = Convert.ToInt64(value31.Substring(28, 4), 2);
 				if (value36 == 0)
 				{
 					ComboIndexSetter.SetIndex(categoryCombo, 0);
@@ -335,20 +335,20 @@ namespace PES_2017_Player_Editor
 				{
 					ComboIndexSetter.SetIndex(categoryCombo, 12);
 				}
-				StreamCloser.CloseStream(memoryStream7);
-				SharedHolder006.CloseReader(binaryReader7);
-				buffer = InstanceHolder144.ReadAllBytes(PlayerOffsets.FilePath);
-				MemoryStream memoryStream8 = InstanceHolder090.CreateStream(buffer);
-				BinaryReader binaryReader8 = SingletonHolder101.CreateReader(memoryStream8, TextEncoding);
-				StreamSeeker.Seek(memoryStream8, PlayerOffsets.Offset08, SeekOrigin.Begin);
-				bytes = InstanceHolder52.ReadBytes(binaryReader8, 4);
-				uint num8 = InstanceHolder120.ToUInt32(bytes, 0);
-				uint address8 = InstanceHolder109.Parse(InstanceHolder028.ToText(ref num8));
-				string value37 = CharConverter.PadLeft(InstanceHolder0272.ToBase(address8, 2), 32, '0');
+				memoryStream7.Close();
+				binaryReader7.Close();
+				buffer = File.ReadAllBytes(PlayerOffsets.FilePath);
+				MemoryStream memoryStream8 = new MemoryStream(buffer);
+				BinaryReader binaryReader8 = new BinaryReader(memoryStream8, TextEncoding);
+				memoryStream8.Seek(PlayerOffsets.Offset08, SeekOrigin.Begin);
+				bytes = binaryReader8.ReadBytes(4);
+				uint num8 = BitConverter.ToUInt32(bytes, 0);
+				uint address8 = uint.Parse(num8.ToString());
+				string value37 = Convert.ToString(address8, 2).PadLeft(32, '0');
 				// The first ten 2-bit fields in this word are stored in reverse of the combo
 				// order: 2 selects index 0, 1 selects index 1, and 0 selects index 2. A stored 3
 				// matches no branch and leaves the combo on its previous selection.
-				long num9 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 0, 2), 2);
+				long num9 = Convert.ToInt64(value37.Substring(0, 2), 2);
 				if (num9 == 2)
 				{
 					ComboIndexSetter.SetIndex(metroComboBox09, 0);
@@ -361,7 +361,7 @@ namespace PES_2017_Player_Editor
 				{
 					ComboIndexSetter.SetIndex(metroComboBox09, 2);
 				}
-				long num10 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 2, 2), 2);
+				long num10 = Convert.ToInt64(value37.Substring(2, 2), 2);
 				if (num10 == 2)
 				{
 					ComboIndexSetter.SetIndex(cbSlot6, 0);
@@ -374,7 +374,7 @@ namespace PES_2017_Player_Editor
 				{
 					ComboIndexSetter.SetIndex(cbSlot6, 2);
 				}
-				long num11 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 4, 2), 2);
+				long num11 = Convert.ToInt64(value37.Substring(4, 2), 2);
 				if (num11 == 2)
 				{
 					ComboIndexSetter.SetIndex(cbSlot2, 0);
@@ -387,7 +387,7 @@ namespace PES_2017_Player_Editor
 				{
 					ComboIndexSetter.SetIndex(cbSlot2, 2);
 				}
-				long num12 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 6, 2), 2);
+				long num12 = Convert.ToInt64(value37.Substring(6, 2), 2);
 				if (num12 == 2)
 				{
 					ComboIndexSetter.SetIndex(footCombo, 0);
@@ -400,7 +400,7 @@ namespace PES_2017_Player_Editor
 				{
 					ComboIndexSetter.SetIndex(footCombo, 2);
 				}
-				long num13 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 8, 2), 2);
+				long num13 = Convert.ToInt64(value37.Substring(8, 2), 2);
 				if (num13 == 2)
 				{
 					ComboIndexSetter.SetIndex(cbSlot9, 0);
@@ -413,7 +413,7 @@ namespace PES_2017_Player_Editor
 				{
 					ComboIndexSetter.SetIndex(cbSlot9, 2);
 				}
-				long num14 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 10, 2), 2);
+				long num14 = Convert.ToInt64(value37.Substring(10, 2), 2);
 				if (num14 == 2)
 				{
 					ComboIndexSetter.SetIndex(cbSlot7, 0);
@@ -426,7 +426,7 @@ namespace PES_2017_Player_Editor
 				{
 					ComboIndexSetter.SetIndex(cbSlot7, 2);
 				}
-				long num15 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 12, 2), 2);
+				long num15 = Convert.ToInt64(value37.Substring(12, 2), 2);
 				if (num15 == 2)
 				{
 					ComboIndexSetter.SetIndex(ageCombo, 0);
@@ -439,7 +439,7 @@ namespace PES_2017_Player_Editor
 				{
 					ComboIndexSetter.SetIndex(ageCombo, 2);
 				}
-				long num16 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 14, 2), 2);
+				long num16 = Convert.ToInt64(value37.Substring(14, 2), 2);
 				if (num16 == 2)
 				{
 					ComboIndexSetter.SetIndex(cbSlot1, 0);
@@ -452,7 +452,7 @@ namespace PES_2017_Player_Editor
 				{
 					ComboIndexSetter.SetIndex(cbSlot1, 2);
 				}
-				long num17 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 16, 2), 2);
+				long num17 = Convert.ToInt64(value37.Substring(16, 2), 2);
 				if (num17 == 2)
 				{
 					ComboIndexSetter.SetIndex(metroComboBox06, 0);
@@ -465,7 +465,7 @@ namespace PES_2017_Player_Editor
 				{
 					ComboIndexSetter.SetIndex(metroComboBox06, 2);
 				}
-				long num18 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 18, 2), 2);
+				long num18 = Convert.ToInt64(value37.Substring(18, 2), 2);
 				if (num18 == 2)
 				{
 					ComboIndexSetter.SetIndex(cbSlot5, 0);
@@ -478,7 +478,7 @@ namespace PES_2017_Player_Editor
 				{
 					ComboIndexSetter.SetIndex(cbSlot5, 2);
 				}
-				long num19 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 20, 2), 2);
+				long num19 = Convert.ToInt64(value37.Substring(20, 2), 2);
 				if (num19 == 2)
 				{
 					ComboIndexSetter.SetIndex(metroComboBox07, 0);
@@ -493,43 +493,43 @@ namespace PES_2017_Player_Editor
 				}
 				// The last four fields are stored from zero. Two 2-bit fields (shifts 8 and 6)
 				// show 1 to 4, and two 3-bit fields (shifts 3 and 0) show 1 to 8.
-				long num20 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 22, 2), 2);
-				ControlWriter.SetValue(numRatingOne, SingletonHolder020.ToDecimal(num20 + 1));
-				long value38 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 24, 2), 2);
-				ControlWriter.SetValue(numRatingFour, SingletonHolder020.ToDecimal(value38 + 1));
-				long value39 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 26, 3), 2);
-				ControlWriter.SetValue(numericUpDown03, SingletonHolder020.ToDecimal(value39 + 1));
-				long value40 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value37, 29, 3), 2);
-				ControlWriter.SetValue(numericUpDown112, SingletonHolder020.ToDecimal(value40 + 1));
-				StreamCloser.CloseStream(memoryStream8);
-				SharedHolder006.CloseReader(binaryReader8);
-				buffer = InstanceHolder144.ReadAllBytes(PlayerOffsets.FilePath);
-				MemoryStream memoryStream9 = InstanceHolder090.CreateStream(buffer);
-				BinaryReader binaryReader9 = SingletonHolder101.CreateReader(memoryStream9, TextEncoding);
-				StreamSeeker.Seek(memoryStream9, PlayerOffsets.Offset09, SeekOrigin.Begin);
-				bytes = InstanceHolder52.ReadBytes(binaryReader9, 4);
-				uint num21 = InstanceHolder120.ToUInt32(bytes, 0);
-				uint address9 = InstanceHolder109.Parse(InstanceHolder028.ToText(ref num21));
-				string value41 = CharConverter.PadLeft(InstanceHolder0272.ToBase(address9, 2), 32, '0');
+				long num20 = Convert.ToInt64(value37.Substring(22, 2), 2);
+				ControlWriter.SetValue(numRatingOne, num20 + 1);
+				long value38 = Convert.ToInt64(value37.Substring(24, 2), 2);
+				ControlWriter.SetValue(numRatingFour, value38 + 1);
+				long value39 = Convert.ToInt64(value37.Substring(26, 3), 2);
+				ControlWriter.SetValue(numericUpDown03, value39 + 1);
+				long value40 = Convert.ToInt64(value37.Substring(29, 3), 2);
+				ControlWriter.SetValue(numericUpDown112, value40 + 1);
+				memoryStream8.Close();
+				binaryReader8.Close();
+				buffer = File.ReadAllBytes(PlayerOffsets.FilePath);
+				MemoryStream memoryStream9 = new MemoryStream(buffer);
+				BinaryReader binaryReader9 = new BinaryReader(memoryStream9, TextEncoding);
+				memoryStream9.Seek(PlayerOffsets.Offset09, SeekOrigin.Begin);
+				bytes = binaryReader9.ReadBytes(4);
+				uint num21 = BitConverter.ToUInt32(bytes, 0);
+				uint address9 = uint.Parse(num21.ToString());
+				string value41 = Convert.ToString(address9, 2).PadLeft(32, '0');
 				// Bits 0-1 are skipped. This is a 6-bit field at shift 24, range 0 to 63; the two
 				// 7-bit fields after it use shifts 17 and 10.
-				long value42 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value41, 2, 6), 2);
-				ControlWriter.SetValue(numericUpDown07, SingletonHolder020.ToDecimal(value42));
-				long value43 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value41, 8, 7), 2);
-				ControlWriter.SetValue(RatingUpDown3, SingletonHolder020.ToDecimal(value43));
-				long value44 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value41, 15, 7), 2);
-				ControlWriter.SetValue(fifthUpDown, SingletonHolder020.ToDecimal(value44));
+				long value42 = Convert.ToInt64(value41.Substring(2, 6), 2);
+				ControlWriter.SetValue(numericUpDown07, value42);
+				long value43 = Convert.ToInt64(value41.Substring(8, 7), 2);
+				ControlWriter.SetValue(RatingUpDown3, value43);
+				long value44 = Convert.ToInt64(value41.Substring(15, 7), 2);
+				ControlWriter.SetValue(fifthUpDown, value44);
 				// Three 2-bit fields at shifts 8, 6 and 4, each stored from zero and shown as 1 to
 				// 4.
-				long value45 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value41, 22, 2), 2);
-				ControlWriter.SetValue(numericUpDown02, SingletonHolder020.ToDecimal(value45 + 1));
-				long value46 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value41, 24, 2), 2);
-				ControlWriter.SetValue(numericUpDown111, SingletonHolder020.ToDecimal(value46 + 1));
-				long value47 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value41, 26, 2), 2);
-				ControlWriter.SetValue(numericUpDown01, SingletonHolder020.ToDecimal(value47 + 1));
+				long value45 = Convert.ToInt64(value41.Substring(22, 2), 2);
+				ControlWriter.SetValue(numericUpDown02, value45 + 1);
+				long value46 = Convert.ToInt64(value41.Substring(24, 2), 2);
+				ControlWriter.SetValue(numericUpDown111, value46 + 1);
+				long value47 = Convert.ToInt64(value41.Substring(26, 2), 2);
+				ControlWriter.SetValue(numericUpDown01, value47 + 1);
 				// The last two 2-bit fields, at shifts 2 and 0, use the same reversed mapping as
 				// the 2-bit combos in the previous word.
-				long value48 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value41, 28, 2), 2);
+				long value48 = Convert.ToInt64(value41.Substring(28, 2), 2);
 				if (value48 == 2)
 				{
 					ComboIndexSetter.SetIndex(cbSlot4, 0);
@@ -542,7 +542,7 @@ namespace PES_2017_Player_Editor
 				{
 					ComboIndexSetter.SetIndex(cbSlot4, 2);
 				}
-				long value49 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value41, 30, 2), 2);
+				long value49 = Convert.ToInt64(value41.Substring(30, 2), 2);
 				if (value49 == 2)
 				{
 					ComboIndexSetter.SetIndex(cbSlot3, 0);
@@ -555,193 +555,193 @@ namespace PES_2017_Player_Editor
 				{
 					ComboIndexSetter.SetIndex(cbSlot3, 2);
 				}
-				StreamCloser.CloseStream(memoryStream9);
-				SharedHolder006.CloseReader(binaryReader9);
-				buffer = InstanceHolder144.ReadAllBytes(PlayerOffsets.FilePath);
-				MemoryStream memoryStream10 = InstanceHolder090.CreateStream(buffer);
-				BinaryReader binaryReader10 = SingletonHolder101.CreateReader(memoryStream10, TextEncoding);
-				StreamSeeker.Seek(memoryStream10, PlayerOffsets.Offset10, SeekOrigin.Begin);
-				bytes = InstanceHolder52.ReadBytes(binaryReader10, 4);
-				uint num22 = InstanceHolder120.ToUInt32(bytes, 0);
-				uint address10 = InstanceHolder109.Parse(InstanceHolder028.ToText(ref num22));
-				string value50 = CharConverter.PadLeft(InstanceHolder0272.ToBase(address10, 2), 32, '0');
+				memoryStream9.Close();
+				binaryReader9.Close();
+				buffer = File.ReadAllBytes(PlayerOffsets.FilePath);
+				MemoryStream memoryStream10 = new MemoryStream(buffer);
+				BinaryReader binaryReader10 = new BinaryReader(memoryStream10, TextEncoding);
+				memoryStream10.Seek(PlayerOffsets.Offset10, SeekOrigin.Begin);
+				bytes = binaryReader10.ReadBytes(4);
+				uint num22 = BitConverter.ToUInt32(bytes, 0);
+				uint address10 = uint.Parse(num22.ToString());
+				string value50 = Convert.ToString(address10, 2).PadLeft(32, '0');
 				// Positions 0-18 are single flags, where position p is mask 1 << (31 - p).
 				// Position 0 is 0x80000000 and position 18 is 0x2000. A one-character slice can
 				// only be 0 or 1, so one of the two branches always runs.
-				long value51 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 0, 1), 2);
+				long value51 = Convert.ToInt64(value50.Substring(0, 1), 2);
 				if (value51 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox24, false);
+					metroCheckBox24.Checked = false;
 				}
 				else if (value51 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox24, true);
+					metroCheckBox24.Checked = true;
 				}
-				long value52 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 1, 1), 2);
+				long value52 = Convert.ToInt64(value50.Substring(1, 1), 2);
 				if (value52 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox25, false);
+					metroCheckBox25.Checked = false;
 				}
 				else if (value52 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox25, true);
+					metroCheckBox25.Checked = true;
 				}
-				long value53 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 2, 1), 2);
+				long value53 = Convert.ToInt64(value50.Substring(2, 1), 2);
 				if (value53 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox26, false);
+					metroCheckBox26.Checked = false;
 				}
 				else if (value53 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox26, true);
+					metroCheckBox26.Checked = true;
 				}
-				long value54 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 3, 1), 2);
+				long value54 = Convert.ToInt64(value50.Substring(3, 1), 2);
 				if (value54 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox27, false);
+					metroCheckBox27.Checked = false;
 				}
 				else if (value54 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox27, true);
+					metroCheckBox27.Checked = true;
 				}
-				long value55 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 4, 1), 2);
+				long value55 = Convert.ToInt64(value50.Substring(4, 1), 2);
 				if (value55 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox28, false);
+					metroCheckBox28.Checked = false;
 				}
 				else if (value55 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox28, true);
+					metroCheckBox28.Checked = true;
 				}
-				long value56 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 5, 1), 2);
+				long value56 = Convert.ToInt64(value50.Substring(5, 1), 2);
 				if (value56 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox35, false);
+					metroCheckBox35.Checked = false;
 				}
 				else if (value56 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox35, true);
+					metroCheckBox35.Checked = true;
 				}
-				long value57 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 6, 1), 2);
+				long value57 = Convert.ToInt64(value50.Substring(6, 1), 2);
 				if (value57 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox34, false);
+					metroCheckBox34.Checked = false;
 				}
 				else if (value57 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox34, true);
+					metroCheckBox34.Checked = true;
 				}
-				long value58 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 7, 1), 2);
+				long value58 = Convert.ToInt64(value50.Substring(7, 1), 2);
 				if (value58 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox33, false);
+					metroCheckBox33.Checked = false;
 				}
 				else if (value58 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox33, true);
+					metroCheckBox33.Checked = true;
 				}
-				long value59 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 8, 1), 2);
+				long value59 = Convert.ToInt64(value50.Substring(8, 1), 2);
 				if (value59 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox32, false);
+					metroCheckBox32.Checked = false;
 				}
 				else if (value59 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox32, true);
+					metroCheckBox32.Checked = true;
 				}
-				long value60 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 9, 1), 2);
+				long value60 = Convert.ToInt64(value50.Substring(9, 1), 2);
 				if (value60 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox29, false);
+					metroCheckBox29.Checked = false;
 				}
 				else if (value60 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox29, true);
+					metroCheckBox29.Checked = true;
 				}
-				long value61 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 10, 1), 2);
+				long value61 = Convert.ToInt64(value50.Substring(10, 1), 2);
 				if (value61 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox30, false);
+					metroCheckBox30.Checked = false;
 				}
 				else if (value61 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox30, true);
+					metroCheckBox30.Checked = true;
 				}
-				long value62 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 11, 1), 2);
+				long value62 = Convert.ToInt64(value50.Substring(11, 1), 2);
 				if (value62 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox31, false);
+					metroCheckBox31.Checked = false;
 				}
 				else if (value62 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox31, true);
+					metroCheckBox31.Checked = true;
 				}
-				long value63 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 12, 1), 2);
+				long value63 = Convert.ToInt64(value50.Substring(12, 1), 2);
 				if (value63 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox02, false);
+					metroCheckBox02.Checked = false;
 				}
 				else if (value63 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox02, true);
+					metroCheckBox02.Checked = true;
 				}
-				long value64 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 13, 1), 2);
+				long value64 = Convert.ToInt64(value50.Substring(13, 1), 2);
 				if (value64 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox03, false);
+					metroCheckBox03.Checked = false;
 				}
 				else if (value64 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox03, true);
+					metroCheckBox03.Checked = true;
 				}
-				long value65 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 14, 1), 2);
+				long value65 = Convert.ToInt64(value50.Substring(14, 1), 2);
 				if (value65 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox04, false);
+					metroCheckBox04.Checked = false;
 				}
 				else if (value65 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox04, true);
+					metroCheckBox04.Checked = true;
 				}
-				long value66 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 15, 1), 2);
+				long value66 = Convert.ToInt64(value50.Substring(15, 1), 2);
 				if (value66 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox05, false);
+					metroCheckBox05.Checked = false;
 				}
 				else if (value66 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox05, true);
+					metroCheckBox05.Checked = true;
 				}
-				long value67 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 16, 1), 2);
+				long value67 = Convert.ToInt64(value50.Substring(16, 1), 2);
 				if (value67 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox06, false);
+					metroCheckBox06.Checked = false;
 				}
 				else if (value67 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox06, true);
+					metroCheckBox06.Checked = true;
 				}
-				long value68 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 17, 1), 2);
+				long value68 = Convert.ToInt64(value50.Substring(17, 1), 2);
 				if (value68 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox07, false);
+					metroCheckBox07.Checked = false;
 				}
 				else if (value68 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox07, true);
+					metroCheckBox07.Checked = true;
 				}
-				long value69 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 18, 1), 2);
+				long value69 = Convert.ToInt64(value50.Substring(18, 1), 2);
 				if (value69 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox01, false);
+					metroCheckBox01.Checked = false;
 				}
 				else if (value69 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox01, true);
+					metroCheckBox01.Checked = true;
 				}
 				// Position 19 (mask 0x1000) chooses between the first two image type entries.
 				// Positions 20-24 are not read.
-				long value70 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 19, 1), 2);
+				long value70 = Convert.ToInt64(value50.Substring(19, 1), 2);
 				if (value70 == 0)
 				{
 					ComboIndexSetter.SetIndex(imageTypeComboBox, 0);
@@ -751,214 +751,214 @@ namespace PES_2017_Player_Editor
 					ComboIndexSetter.SetIndex(imageTypeComboBox, 1);
 				}
 				// The low 7 bits, range 0 to 127.
-				long value71 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value50, 25, 7), 2);
-				ControlWriter.SetValue(RatingSpinner6, SingletonHolder020.ToDecimal(value71));
-				StreamCloser.CloseStream(memoryStream10);
-				SharedHolder006.CloseReader(binaryReader10);
-				buffer = InstanceHolder144.ReadAllBytes(PlayerOffsets.FilePath);
-				MemoryStream memoryStream11 = InstanceHolder090.CreateStream(buffer);
-				BinaryReader binaryReader11 = SingletonHolder101.CreateReader(memoryStream11, TextEncoding);
-				StreamSeeker.Seek(memoryStream11, PlayerOffsets.Offset11, SeekOrigin.Begin);
-				bytes = InstanceHolder52.ReadBytes(binaryReader11, 4);
-				uint num23 = InstanceHolder120.ToUInt32(bytes, 0);
-				uint address11 = InstanceHolder109.Parse(InstanceHolder028.ToText(ref num23));
-				string value72 = CharConverter.PadLeft(InstanceHolder0272.ToBase(address11, 2), 32, '0');
+				long value71 = Convert.ToInt64(value50.Substring(25, 7), 2);
+				ControlWriter.SetValue(RatingSpinner6, value71);
+				memoryStream10.Close();
+				binaryReader10.Close();
+				buffer = File.ReadAllBytes(PlayerOffsets.FilePath);
+				MemoryStream memoryStream11 = new MemoryStream(buffer);
+				BinaryReader binaryReader11 = new BinaryReader(memoryStream11, TextEncoding);
+				memoryStream11.Seek(PlayerOffsets.Offset11, SeekOrigin.Begin);
+				bytes = binaryReader11.ReadBytes(4);
+				uint num23 = BitConverter.ToUInt32(bytes, 0);
+				uint address11 = uint.Parse(num23.ToString());
+				string value72 = Convert.ToString(address11, 2).PadLeft(32, '0');
 				// Only the low 16 bits of this word are read. Position 16 is mask 0x8000 and
 				// position 31 is mask 0x1; the upper half is ignored.
-				long value73 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 16, 1), 2);
+				long value73 = Convert.ToInt64(value72.Substring(16, 1), 2);
 				if (value73 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox08, false);
+					metroCheckBox08.Checked = false;
 				}
 				else if (value73 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox08, true);
+					metroCheckBox08.Checked = true;
 				}
-				long value74 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 17, 1), 2);
+				long value74 = Convert.ToInt64(value72.Substring(17, 1), 2);
 				if (value74 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox09, false);
+					metroCheckBox09.Checked = false;
 				}
 				else if (value74 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox09, true);
+					metroCheckBox09.Checked = true;
 				}
-				long value75 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 18, 1), 2);
+				long value75 = Convert.ToInt64(value72.Substring(18, 1), 2);
 				if (value75 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox10, false);
+					metroCheckBox10.Checked = false;
 				}
 				else if (value75 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox10, true);
+					metroCheckBox10.Checked = true;
 				}
-				long value76 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 19, 1), 2);
+				long value76 = Convert.ToInt64(value72.Substring(19, 1), 2);
 				if (value76 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox11, false);
+					metroCheckBox11.Checked = false;
 				}
 				else if (value76 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox11, true);
+					metroCheckBox11.Checked = true;
 				}
-				long value77 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 20, 1), 2);
+				long value77 = Convert.ToInt64(value72.Substring(20, 1), 2);
 				if (value77 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox12, false);
+					metroCheckBox12.Checked = false;
 				}
 				else if (value77 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox12, true);
+					metroCheckBox12.Checked = true;
 				}
-				long value78 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 21, 1), 2);
+				long value78 = Convert.ToInt64(value72.Substring(21, 1), 2);
 				if (value78 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox13, false);
+					metroCheckBox13.Checked = false;
 				}
 				else if (value78 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox13, true);
+					metroCheckBox13.Checked = true;
 				}
-				long value79 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 22, 1), 2);
+				long value79 = Convert.ToInt64(value72.Substring(22, 1), 2);
 				if (value79 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox14, false);
+					metroCheckBox14.Checked = false;
 				}
 				else if (value79 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox14, true);
+					metroCheckBox14.Checked = true;
 				}
-				long value80 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 23, 1), 2);
+				long value80 = Convert.ToInt64(value72.Substring(23, 1), 2);
 				if (value80 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox20, false);
+					metroCheckBox20.Checked = false;
 				}
 				else if (value80 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox20, true);
+					metroCheckBox20.Checked = true;
 				}
-				long value81 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 24, 1), 2);
+				long value81 = Convert.ToInt64(value72.Substring(24, 1), 2);
 				if (value81 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox19, false);
+					metroCheckBox19.Checked = false;
 				}
 				else if (value81 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox19, true);
+					metroCheckBox19.Checked = true;
 				}
-				long value82 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 25, 1), 2);
+				long value82 = Convert.ToInt64(value72.Substring(25, 1), 2);
 				if (value82 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox18, false);
+					metroCheckBox18.Checked = false;
 				}
 				else if (value82 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox18, true);
+					metroCheckBox18.Checked = true;
 				}
-				long value83 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 26, 1), 2);
+				long value83 = Convert.ToInt64(value72.Substring(26, 1), 2);
 				if (value83 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox17, false);
+					metroCheckBox17.Checked = false;
 				}
 				else if (value83 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox17, true);
+					metroCheckBox17.Checked = true;
 				}
-				long value84 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 27, 1), 2);
+				long value84 = Convert.ToInt64(value72.Substring(27, 1), 2);
 				if (value84 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox16, false);
+					metroCheckBox16.Checked = false;
 				}
 				else if (value84 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox16, true);
+					metroCheckBox16.Checked = true;
 				}
-				long value85 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 28, 1), 2);
+				long value85 = Convert.ToInt64(value72.Substring(28, 1), 2);
 				if (value85 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox15, false);
+					metroCheckBox15.Checked = false;
 				}
 				else if (value85 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox15, true);
+					metroCheckBox15.Checked = true;
 				}
-				long value86 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 29, 1), 2);
+				long value86 = Convert.ToInt64(value72.Substring(29, 1), 2);
 				if (value86 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox21, false);
+					metroCheckBox21.Checked = false;
 				}
 				else if (value86 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox21, true);
+					metroCheckBox21.Checked = true;
 				}
-				long value87 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 30, 1), 2);
+				long value87 = Convert.ToInt64(value72.Substring(30, 1), 2);
 				if (value87 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox22, false);
+					metroCheckBox22.Checked = false;
 				}
 				else if (value87 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox22, true);
+					metroCheckBox22.Checked = true;
 				}
-				long value88 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value72, 31, 1), 2);
+				long value88 = Convert.ToInt64(value72.Substring(31, 1), 2);
 				if (value88 == 0)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox23, false);
+					metroCheckBox23.Checked = false;
 				}
 				else if (value88 == 1)
 				{
-					SingletonHolder093.SetChecked(metroCheckBox23, true);
+					metroCheckBox23.Checked = true;
 				}
-				StreamCloser.CloseStream(memoryStream11);
-				SharedHolder006.CloseReader(binaryReader11);
+				memoryStream11.Close();
+				binaryReader11.Close();
 				// The lookup source depends on the executable's file name. A name matching neither
 				// resource leaves both combos with their previous text. The key for
 				// metroComboBox02 is numericUpDown38, so this must run after the first group has
 				// filled it.
 				decimal lookupValue;
-				if (SingletonHolder096.Matches(SharedHolder092.ToText(FileNameExtractor.Extract(InstanceHolder008.GetPath())), StringResources.Get(1)))
+				if (Path.GetFileName(Application.ExecutablePath) == StringResources.Get(1))
 				{
-					Ini.IniFile iniFile = SingletonHolder073.CreateIniFile(DecodedTextOne);
-					lookupValue = SingletonHolder056.GetValue(numericUpDown38);
-					SingletonHolder061.SetText(metroComboBox02, SharedInstanceHolder006.ReadValue(iniFile, StringResources.Get(1552), InstanceHolder1482.ToText(ref lookupValue)));
-					Ini.IniFile iniFile2 = SingletonHolder073.CreateIniFile(DecodedTextOne);
+					Ini.IniFile iniFile = new Ini.IniFile(DecodedTextOne);
+					lookupValue = numericUpDown38.Value;
+					metroComboBox02.Text = iniFile.IniReadValue(StringResources.Get(1552), lookupValue.ToString());
+					Ini.IniFile iniFile2 = new Ini.IniFile(DecodedTextOne);
 					// itemCountNumeric is not set in this method, so this key is whatever the
 					// control already holds.
-					lookupValue = SingletonHolder056.GetValue(itemCountNumeric);
-					SingletonHolder061.SetText(metroComboBox04, SharedInstanceHolder006.ReadValue(iniFile2, StringResources.Get(1552), InstanceHolder1482.ToText(ref lookupValue)));
+					lookupValue = itemCountNumeric.Value;
+					metroComboBox04.Text = iniFile2.IniReadValue(StringResources.Get(1552), lookupValue.ToString());
 				}
-				else if (SingletonHolder096.Matches(SharedHolder092.ToText(FileNameExtractor.Extract(InstanceHolder008.GetPath())), StringResources.Get(4)))
+				else if (Path.GetFileName(Application.ExecutablePath) == StringResources.Get(4))
 				{
-					Ini.IniFile iniFile3 = SingletonHolder073.CreateIniFile(DecodedTextTwo);
-					lookupValue = SingletonHolder056.GetValue(numericUpDown38);
-					SingletonHolder061.SetText(metroComboBox02, SharedInstanceHolder006.ReadValue(iniFile3, StringResources.Get(1552), InstanceHolder1482.ToText(ref lookupValue)));
-					Ini.IniFile iniFile4 = SingletonHolder073.CreateIniFile(DecodedTextTwo);
-					lookupValue = SingletonHolder056.GetValue(itemCountNumeric);
-					SingletonHolder061.SetText(metroComboBox04, SharedInstanceHolder006.ReadValue(iniFile4, StringResources.Get(1552), InstanceHolder1482.ToText(ref lookupValue)));
+					Ini.IniFile iniFile3 = new Ini.IniFile(DecodedTextTwo);
+					lookupValue = numericUpDown38.Value;
+					metroComboBox02.Text = iniFile3.IniReadValue(StringResources.Get(1552), lookupValue.ToString());
+					Ini.IniFile iniFile4 = new Ini.IniFile(DecodedTextTwo);
+					lookupValue = itemCountNumeric.Value;
+					metroComboBox04.Text = iniFile4.IniReadValue(StringResources.Get(1552), lookupValue.ToString());
 				}
 				// The last two words are read only when IndexUpDown is 0.
-				if (DecimalEquality.AreEqual(SingletonHolder056.GetValue(IndexUpDown), new decimal(0)))
+				if (IndexUpDown.Value == new decimal(0))
 				{
 					// This inner catch swallows any failure in these two reads. Such a failure
 					// never raises the outer error message, and the load still ends with the
 					// success message.
 					try
 					{
-						buffer = InstanceHolder144.ReadAllBytes(PlayerOffsets.FilePath);
-						MemoryStream memoryStream12 = InstanceHolder090.CreateStream(buffer);
-						BinaryReader binaryReader12 = SingletonHolder101.CreateReader(memoryStream12, TextEncoding);
-						StreamSeeker.Seek(memoryStream12, PlayerOffsets.Offset12, SeekOrigin.Begin);
-						bytes = InstanceHolder52.ReadBytes(binaryReader12, 4);
-						uint num24 = InstanceHolder120.ToUInt32(bytes, 0);
-						uint value89 = InstanceHolder109.Parse(InstanceHolder028.ToText(ref num24));
-						string value90 = CharConverter.PadLeft(InstanceHolder0272.ToBase(value89, 2), 32, '0');
+						buffer = File.ReadAllBytes(PlayerOffsets.FilePath);
+						MemoryStream memoryStream12 = new MemoryStream(buffer);
+						BinaryReader binaryReader12 = new BinaryReader(memoryStream12, TextEncoding);
+						memoryStream12.Seek(PlayerOffsets.Offset12, SeekOrigin.Begin);
+						bytes = binaryReader12.ReadBytes(4);
+						uint num24 = BitConverter.ToUInt32(bytes, 0);
+						uint value89 = uint.Parse(num24.ToString());
+						string value90 = Convert.ToString(value89, 2).PadLeft(32, '0');
 						// A 3-bit field at positions 21-23, which is (value >> 8) & 7. Stored 1 to
 						// 6 select indices 0 to 5, shifted down by one; 0 and 7 leave the combo
 						// unchanged.
-						long value91 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value90, 21, 3), 2);
+						long value91 = Convert.ToInt64(value90.Substring(21, 3), 2);
 						// label06 shows the number of the whole word. The next group writes it
 						// again, so after both reads it holds the second word's number.
-						SingletonHolder061.SetText(label06, InstanceHolder028.ToText(ref value89));
+						label06.Text = value89.ToString();
 						if (value91 == 1)
 						{
 							ComboIndexSetter.SetIndex(TypeComboBox, 0);
@@ -983,20 +983,20 @@ namespace PES_2017_Player_Editor
 						{
 							ComboIndexSetter.SetIndex(TypeComboBox, 5);
 						}
-						StreamCloser.CloseStream(memoryStream12);
-						SharedHolder006.CloseReader(binaryReader12);
-						buffer = InstanceHolder144.ReadAllBytes(PlayerOffsets.FilePath);
-						MemoryStream memoryStream13 = InstanceHolder090.CreateStream(buffer);
-						BinaryReader binaryReader13 = SingletonHolder101.CreateReader(memoryStream13, TextEncoding);
-						StreamSeeker.Seek(memoryStream13, PlayerOffsets.Offset13, SeekOrigin.Begin);
-						bytes = InstanceHolder52.ReadBytes(binaryReader13, 4);
-						uint num25 = InstanceHolder120.ToUInt32(bytes, 0);
-						uint value92 = InstanceHolder109.Parse(InstanceHolder028.ToText(ref num25));
-						string value93 = CharConverter.PadLeft(InstanceHolder0272.ToBase(value92, 2), 32, '0');
+						memoryStream12.Close();
+						binaryReader12.Close();
+						buffer = File.ReadAllBytes(PlayerOffsets.FilePath);
+						MemoryStream memoryStream13 = new MemoryStream(buffer);
+						BinaryReader binaryReader13 = new BinaryReader(memoryStream13, TextEncoding);
+						memoryStream13.Seek(PlayerOffsets.Offset13, SeekOrigin.Begin);
+						bytes = binaryReader13.ReadBytes(4);
+						uint num25 = BitConverter.ToUInt32(bytes, 0);
+						uint value92 = uint.Parse(num25.ToString());
+						string value93 = Convert.ToString(value92, 2).PadLeft(32, '0');
 						// The low 4 bits; 0 to 10 select the same index, and 11 to 15 leave the
 						// combo unchanged.
-						long value94 = InstanceHolder0482.ToInt64(InstanceHolder41.Substring(value93, 28, 4), 2);
-						SingletonHolder061.SetText(label06, InstanceHolder028.ToText(ref value92));
+						long value94 = Convert.ToInt64(value93.Substring(28, 4), 2);
+						label06.Text = value92.ToString();
 						if (value94 == 0)
 						{
 							ComboIndexSetter.SetIndex(SubTypeComboBox, 0);
@@ -1041,8 +1041,8 @@ namespace PES_2017_Player_Editor
 						{
 							ComboIndexSetter.SetIndex(SubTypeComboBox, 10);
 						}
-						StreamCloser.CloseStream(memoryStream13);
-						SharedHolder006.CloseReader(binaryReader13);
+						memoryStream13.Close();
+						binaryReader13.Close();
 					}
 					catch
 					{
@@ -1050,13 +1050,13 @@ namespace PES_2017_Player_Editor
 				}
 				// The closing message depends on the mode and is built from metroTextBox05. Any
 				// mode other than 0 or 1 shows no message.
-				if (InstanceHolder63.SelectedIndex(modeComboBox) == 0)
+				if (modeComboBox.SelectedIndex == 0)
 				{
-					SingletonHolder110.Show(this, InstanceHolder048.Join(SharedHolder092.ToText(SharedHolder060.GetText(metroTextBox05)), LocalizedStringGetter.Format(StringResources.Get(11131)), LocalizedStringGetter.Format(StringResources.Get(11360))), StringResources.Get(11423), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MetroMessageBox.Show(this, metroTextBox05.Text + LocalizedStringGetter.Format(StringResources.Get(11131)) + LocalizedStringGetter.Format(StringResources.Get(11360)), StringResources.Get(11423), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
-				else if (InstanceHolder63.SelectedIndex(modeComboBox) == 1)
+				else if (modeComboBox.SelectedIndex == 1)
 				{
-					SingletonHolder110.Show(this, InstanceHolder048.Join(SharedHolder092.ToText(SharedHolder060.GetText(metroTextBox05)), LocalizedStringGetter.Format(StringResources.Get(10929)), LocalizedStringGetter.Format(StringResources.Get(11478))), StringResources.Get(11541), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MetroMessageBox.Show(this, metroTextBox05.Text + LocalizedStringGetter.Format(StringResources.Get(10929)) + LocalizedStringGetter.Format(StringResources.Get(11478)), StringResources.Get(11541), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 			}
 			catch
@@ -1064,7 +1064,7 @@ namespace PES_2017_Player_Editor
 				// Any failure from the copy through the last main group ends here with a single
 				// message. Controls filled before the failing step keep their new values; the rest
 				// keep the old ones.
-				DialogResult dialogResult = DialogResultFactory.Show(StringResources.Get(11598));
+				DialogResult dialogResult = MessageBox.Show(StringResources.Get(11598));
 			}
 		}
 	}

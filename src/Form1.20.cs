@@ -30,9 +30,9 @@ namespace PES_2017_Player_Editor
                     // For "SMITH" the parts are "S" and Substring(1, 4) = "MITH", lowered to
                     // "mith". A one-character name gives Substring(1, 0), an empty tail, which
                     // does not throw.
-                    playerListView.Items[i].SubItems[1].Text = SingletonHolder054.Combine(
-                        LocalizedStringGetter.Format(playerListView.Items[i].SubItems[1].Text.Substring(0, 1)),
-                        playerListView.Items[i].SubItems[1].Text.Substring(1, playerListView.Items[i].SubItems[1].Text.Length - 1).ToLower());
+                    playerListView.Items[i].SubItems[1].Text =
+                        LocalizedStringGetter.Format(playerListView.Items[i].SubItems[1].Text.Substring(0, 1)) +
+                        playerListView.Items[i].SubItems[1].Text.Substring(1, playerListView.Items[i].SubItems[1].Text.Length - 1).ToLower();
                     
                 }
                 
@@ -219,15 +219,15 @@ namespace PES_2017_Player_Editor
            
             
             if (!flag) {
-                SharedInstanceHolder101.SetImage(pictureBox04, SingletonHolder002.GetImage());
+                pictureBox04.Image = Resources2.LwfButtonA;
             } else {
                 flag = !(metroComboBox06.SelectedIndex == 1);
                 if (!flag) {
-                    SharedInstanceHolder101.SetImage(pictureBox04, InstanceHolder54.GetImage());
+                    pictureBox04.Image = Resources2.LwfButtonB;
                 } else {
                     flag = !(metroComboBox06.SelectedIndex == 2);
                     if (!flag) {
-                        SharedInstanceHolder101.SetImage(pictureBox04, null);
+                        pictureBox04.Image = null;
                     }
                 }
             }
@@ -241,17 +241,17 @@ namespace PES_2017_Player_Editor
             
             bool flag = !(metroComboBox07.SelectedIndex == 0);
             if (!flag) {
-                SharedInstanceHolder101.SetImage(pictureBox02, InstanceHolder0992.GetImage());
+                pictureBox02.Image = Resources2.CfButtonA;
             } else {
                 
                 flag = !(metroComboBox07.SelectedIndex == 1);
                 if (!flag) {
-                    SharedInstanceHolder101.SetImage(pictureBox02, InstanceHolder051.GetImage());
+                    pictureBox02.Image = Resources2.CfButtonB;
                 } else {
                     
                     flag = !(metroComboBox07.SelectedIndex == 2);
                     if (!flag) {
-                        SharedInstanceHolder101.SetImage(pictureBox02, null);
+                        pictureBox02.Image = null;
 
                     }
                 }
@@ -269,18 +269,18 @@ namespace PES_2017_Player_Editor
 
             if (!flag) {
                 
-                SharedInstanceHolder101.SetImage(footPicture, InstanceHolder043.GetImage());
+                footPicture.Image = Resources2.LmfButtonA;
             } else {
                 flag = !(footCombo.SelectedIndex == 1);
                
                 
                 if (!flag) {
                     
-                    SharedInstanceHolder101.SetImage(footPicture, InstanceHolder059.GetImage());
+                    footPicture.Image = Resources2.LmfButtonB;
                 } else {
                     flag = !(footCombo.SelectedIndex == 2);
                     if (!flag) {
-                        SharedInstanceHolder101.SetImage(footPicture, null);
+                        footPicture.Image = null;
 
                     }
                 }
@@ -296,15 +296,15 @@ namespace PES_2017_Player_Editor
             bool flag = !(metroComboBox09.SelectedIndex == 0);
             if (!flag) {
                 
-                SharedInstanceHolder101.SetImage(pictureBox08, SingletonHolder036.GetImage());
+                pictureBox08.Image = Resources2.LbButtonA;
             } else {
                 flag = !(metroComboBox09.SelectedIndex == 1);
                 if (!flag) {
-                    SharedInstanceHolder101.SetImage(pictureBox08, StrikerImageProvider.GetImage());
+                    pictureBox08.Image = Resources2.LbButtonB;
                 } else {
                     flag = !(metroComboBox09.SelectedIndex == 2);
                     if (!flag) {
-                        SharedInstanceHolder101.SetImage(pictureBox08, null);
+                        pictureBox08.Image = null;
 
                     }
                 }

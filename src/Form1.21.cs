@@ -24,115 +24,115 @@ namespace PES_2017_Player_Editor
         /// </summary>
         private void OnSlot1Changed(object sender, EventArgs e)
         {
-            if (InstanceHolder63.SelectedIndex(cbSlot1) == 0)
+            if (cbSlot1.SelectedIndex == 0)
             {
-                SharedInstanceHolder101.SetImage(pbSlot1, InstanceHolder118.Get());
+                pbSlot1.Image = Resources2.RwfButtonA;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot1) == 1)
+            else if (cbSlot1.SelectedIndex == 1)
             {
-                SharedInstanceHolder101.SetImage(pbSlot1, Slot1ImageB.Get());
+                pbSlot1.Image = Resources2.RwfButtonB;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot1) == 2)
+            else if (cbSlot1.SelectedIndex == 2)
             {
                 // Passing null empties the picture box, so the third entry in each slot list must
                 // stay the "no picture" choice.
-                SharedInstanceHolder101.SetImage(pbSlot1, null);
+                pbSlot1.Image = null;
             }
         }
 
         private void OnSlot2Changed(object sender, EventArgs e)
         {
-            if (InstanceHolder63.SelectedIndex(cbSlot2) == 0)
+            if (cbSlot2.SelectedIndex == 0)
             {
-                SharedInstanceHolder101.SetImage(pbSlot2, Slot2ImageA.Get());
+                pbSlot2.Image = Resources2.RmfButtonA;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot2) == 1)
+            else if (cbSlot2.SelectedIndex == 1)
             {
-                SharedInstanceHolder101.SetImage(pbSlot2, InstanceHolder51.Get());
+                pbSlot2.Image = Resources2.RmfButtonB;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot2) == 2)
+            else if (cbSlot2.SelectedIndex == 2)
             {
-                SharedInstanceHolder101.SetImage(pbSlot2, null);
+                pbSlot2.Image = null;
             }
         }
 
         private void OnSlot3Changed(object sender, EventArgs e)
         {
-            if (InstanceHolder63.SelectedIndex(cbSlot3) == 0)
+            if (cbSlot3.SelectedIndex == 0)
             {
-                SharedInstanceHolder101.SetImage(pbSlot3, SingletonHolder065.Get());
+                pbSlot3.Image = Resources2.RbButtonA;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot3) == 1)
+            else if (cbSlot3.SelectedIndex == 1)
             {
-                SharedInstanceHolder101.SetImage(pbSlot3, Slot3ImageB.Get());
+                pbSlot3.Image = Resources2.RbButtonB;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot3) == 2)
+            else if (cbSlot3.SelectedIndex == 2)
             {
-                SharedInstanceHolder101.SetImage(pbSlot3, null);
+                pbSlot3.Image = null;
             }
         }
 
         private void OnSlot4Changed(object sender, EventArgs e)
         {
-            if (InstanceHolder63.SelectedIndex(cbSlot4) == 0)
+            if (cbSlot4.SelectedIndex == 0)
             {
-                SharedInstanceHolder101.SetImage(pbSlot4, Slot4ImageA.Get());
+                pbSlot4.Image = Resources2.GkButtonA;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot4) == 1)
+            else if (cbSlot4.SelectedIndex == 1)
             {
-                SharedInstanceHolder101.SetImage(pbSlot4, InstanceHolder146.Get());
+                pbSlot4.Image = Resources2.GkButtonB;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot4) == 2)
+            else if (cbSlot4.SelectedIndex == 2)
             {
-                SharedInstanceHolder101.SetImage(pbSlot4, null);
+                pbSlot4.Image = null;
             }
         }
 
         private void OnSlot5Changed(object sender, EventArgs e)
         {
-            if (InstanceHolder63.SelectedIndex(cbSlot5) == 0)
+            if (cbSlot5.SelectedIndex == 0)
             {
-                SharedInstanceHolder101.SetImage(pbSlot5, SingletonHolder055.Get());
+                pbSlot5.Image = Resources2.SsButtonA;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot5) == 1)
+            else if (cbSlot5.SelectedIndex == 1)
             {
-                SharedInstanceHolder101.SetImage(pbSlot5, SingletonHolder091.Get());
+                pbSlot5.Image = Resources2.SsButtonB;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot5) == 2)
+            else if (cbSlot5.SelectedIndex == 2)
             {
-                SharedInstanceHolder101.SetImage(pbSlot5, null);
+                pbSlot5.Image = null;
             }
         }
 
         private void OnSlot6Changed(object sender, EventArgs e)
         {
-            if (InstanceHolder63.SelectedIndex(cbSlot6) == 0)
+            if (cbSlot6.SelectedIndex == 0)
             {
-                SharedInstanceHolder101.SetImage(pbSlot6, Slot6ImageA.Get());
+                pbSlot6.Image = Resources2.CbButtonA;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot6) == 1)
+            else if (cbSlot6.SelectedIndex == 1)
             {
-                SharedInstanceHolder101.SetImage(pbSlot6, SingletonHolder108.Get());
+                pbSlot6.Image = Resources2.CbButtonB;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot6) == 2)
+            else if (cbSlot6.SelectedIndex == 2)
             {
-                SharedInstanceHolder101.SetImage(pbSlot6, null);
+                pbSlot6.Image = null;
             }
         }
 
         private void OnSlot7Changed(object sender, EventArgs e)
         {
-            if (InstanceHolder63.SelectedIndex(cbSlot7) == 0)
+            if (cbSlot7.SelectedIndex == 0)
             {
-                SharedInstanceHolder101.SetImage(pbSlot7, InstanceHolder143.Get());
+                pbSlot7.Image = Resources2.DmfButtonA;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot7) == 1)
+            else if (cbSlot7.SelectedIndex == 1)
             {
-                SharedInstanceHolder101.SetImage(pbSlot7, InstanceHolder070.Get());
+                pbSlot7.Image = Resources2.DmfButtonB;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot7) == 2)
+            else if (cbSlot7.SelectedIndex == 2)
             {
-                SharedInstanceHolder101.SetImage(pbSlot7, null);
+                pbSlot7.Image = null;
             }
         }
 
@@ -140,33 +140,33 @@ namespace PES_2017_Player_Editor
         {
             // Slot 8 reads its choice from ageCombo rather than a cbSlot box. That list's entries
             // must keep the same order as the other slots: two pictures, then none.
-            if (InstanceHolder63.SelectedIndex(ageCombo) == 0)
+            if (ageCombo.SelectedIndex == 0)
             {
-                SharedInstanceHolder101.SetImage(pbSlot8, SingletonHolder115.Get());
+                pbSlot8.Image = Resources2.AmfButtonA;
             }
-            else if (InstanceHolder63.SelectedIndex(ageCombo) == 1)
+            else if (ageCombo.SelectedIndex == 1)
             {
-                SharedInstanceHolder101.SetImage(pbSlot8, Slot8ImageB.Get());
+                pbSlot8.Image = Resources2.AmfButtonB;
             }
-            else if (InstanceHolder63.SelectedIndex(ageCombo) == 2)
+            else if (ageCombo.SelectedIndex == 2)
             {
-                SharedInstanceHolder101.SetImage(pbSlot8, null);
+                pbSlot8.Image = null;
             }
         }
 
         private void OnSlot9Changed(object sender, EventArgs e)
         {
-            if (InstanceHolder63.SelectedIndex(cbSlot9) == 0)
+            if (cbSlot9.SelectedIndex == 0)
             {
-                SharedInstanceHolder101.SetImage(pbSlot9, Slot9ImageA.Get());
+                pbSlot9.Image = Resources2.CmfButtonA;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot9) == 1)
+            else if (cbSlot9.SelectedIndex == 1)
             {
-                SharedInstanceHolder101.SetImage(pbSlot9, Slot9ImageB.Get());
+                pbSlot9.Image = Resources2.CmfButtonB;
             }
-            else if (InstanceHolder63.SelectedIndex(cbSlot9) == 2)
+            else if (cbSlot9.SelectedIndex == 2)
             {
-                SharedInstanceHolder101.SetImage(pbSlot9, null);
+                pbSlot9.Image = null;
             }
         }
 
@@ -182,21 +182,21 @@ namespace PES_2017_Player_Editor
             {
                 // The path is built from the startup folder, so the file lands beside the program
                 // whatever the current directory is.
-                using StreamWriter streamWriter = InstanceHolder47.CreateText(SingletonHolder054.Combine(AppDirectory.StartupPath(), StringResources.Get(12065)));
+                using StreamWriter streamWriter = File.CreateText(Application.StartupPath + StringResources.Get(12065));
                 // Items are walked in list order, so the file follows the order the list shows.
-                IEnumerator enumerator = ItemEnumerator.GetEnumerator(SharedHolder030.Items(EntryListView));
-                while (EnumeratorMoveNext.MoveNext(enumerator))
+                IEnumerator enumerator = EntryListView.Items.GetEnumerator();
+                while (enumerator.MoveNext())
                 {
-                    ListViewItem listViewItem = (ListViewItem)SharedHolder105.Current(enumerator);
+                    ListViewItem listViewItem = (ListViewItem)enumerator.Current;
                     // Each line is the item's text, then the separator from resource 12098, then
                     // the sub-item at position 2. Sub-item 0 of a ListViewItem repeats the item's
                     // own text, so position 2 is the third column. For example, an item "Player"
                     // whose third column reads "25" becomes Player, separator, 25.
-                    SharedHolder038.WriteLine(streamWriter, InstanceHolder048.Join(ListItemTextReader.Text(listViewItem), StringResources.Get(12098), SingletonHolder046.Text(SingletonHolder045.SubItemAt(SharedInstanceHolder056.SubItems(listViewItem), 2))));
+                    streamWriter.WriteLine(listViewItem.Text + StringResources.Get(12098) + listViewItem.SubItems[2].Text);
                 }
                 // Closing flushes the buffered lines. Without it the file can end up empty or cut
                 // short.
-                WriterCloser.Close(streamWriter);
+                streamWriter.Close();
             }
             catch (Exception ex)
             {
@@ -210,29 +210,29 @@ namespace PES_2017_Player_Editor
         /// </summary>
         private void OnSkinColorChanged(object sender, EventArgs e)
         {
-            if (InstanceHolder63.SelectedIndex(TypeComboBox) == 0)
+            if (TypeComboBox.SelectedIndex == 0)
             {
-                BackgroundImageSetter.Set(pbSkinColor, SingletonHolder037.Get());
+                pbSkinColor.BackgroundImage = Resources2.SkinIcon01;
             }
-            else if (InstanceHolder63.SelectedIndex(TypeComboBox) == 1)
+            else if (TypeComboBox.SelectedIndex == 1)
             {
-                BackgroundImageSetter.Set(pbSkinColor, SingletonHolder081.Get());
+                pbSkinColor.BackgroundImage = Resources2.SkinIcon02;
             }
-            else if (InstanceHolder63.SelectedIndex(TypeComboBox) == 2)
+            else if (TypeComboBox.SelectedIndex == 2)
             {
-                BackgroundImageSetter.Set(pbSkinColor, InstanceHolder038.Get());
+                pbSkinColor.BackgroundImage = Resources2.SkinIcon03;
             }
-            else if (InstanceHolder63.SelectedIndex(TypeComboBox) == 3)
+            else if (TypeComboBox.SelectedIndex == 3)
             {
-                BackgroundImageSetter.Set(pbSkinColor, InstanceHolder142.Get());
+                pbSkinColor.BackgroundImage = Resources2.SkinIcon04;
             }
-            else if (InstanceHolder63.SelectedIndex(TypeComboBox) == 4)
+            else if (TypeComboBox.SelectedIndex == 4)
             {
-                BackgroundImageSetter.Set(pbSkinColor, InstanceHolder68.Get());
+                pbSkinColor.BackgroundImage = Resources2.SkinIcon05;
             }
-            else if (InstanceHolder63.SelectedIndex(TypeComboBox) == 5)
+            else if (TypeComboBox.SelectedIndex == 5)
             {
-                BackgroundImageSetter.Set(pbSkinColor, SingletonHolder066.Get());
+                pbSkinColor.BackgroundImage = Resources2.SkinIcon06;
             }
         }
 
@@ -242,49 +242,49 @@ namespace PES_2017_Player_Editor
         /// </summary>
         private void OnHairStyleChanged(object sender, EventArgs e)
         {
-            if (InstanceHolder63.SelectedIndex(SubTypeComboBox) == 0)
+            if (SubTypeComboBox.SelectedIndex == 0)
             {
-                BackgroundImageSetter.Set(pbHairStyle, InstanceHolder23.Get());
+                pbHairStyle.BackgroundImage = Resources2.EyeIcon01;
             }
-            else if (InstanceHolder63.SelectedIndex(SubTypeComboBox) == 1)
+            else if (SubTypeComboBox.SelectedIndex == 1)
             {
-                BackgroundImageSetter.Set(pbHairStyle, SingletonHolder098.Get());
+                pbHairStyle.BackgroundImage = Resources2.EyeIcon02;
             }
-            else if (InstanceHolder63.SelectedIndex(SubTypeComboBox) == 2)
+            else if (SubTypeComboBox.SelectedIndex == 2)
             {
-                BackgroundImageSetter.Set(pbHairStyle, HairStyleImage2.Get());
+                pbHairStyle.BackgroundImage = Resources2.EyeIcon03;
             }
-            else if (InstanceHolder63.SelectedIndex(SubTypeComboBox) == 3)
+            else if (SubTypeComboBox.SelectedIndex == 3)
             {
-                BackgroundImageSetter.Set(pbHairStyle, InstanceHolder60.Get());
+                pbHairStyle.BackgroundImage = Resources2.EyeIcon04;
             }
-            else if (InstanceHolder63.SelectedIndex(SubTypeComboBox) == 4)
+            else if (SubTypeComboBox.SelectedIndex == 4)
             {
-                BackgroundImageSetter.Set(pbHairStyle, HairStyleImage4.Get());
+                pbHairStyle.BackgroundImage = Resources2.EyeIcon05;
             }
-            else if (InstanceHolder63.SelectedIndex(SubTypeComboBox) == 5)
+            else if (SubTypeComboBox.SelectedIndex == 5)
             {
-                BackgroundImageSetter.Set(pbHairStyle, SingletonHolder004.Get());
+                pbHairStyle.BackgroundImage = Resources2.EyeIcon06;
             }
-            else if (InstanceHolder63.SelectedIndex(SubTypeComboBox) == 6)
+            else if (SubTypeComboBox.SelectedIndex == 6)
             {
-                BackgroundImageSetter.Set(pbHairStyle, InstanceHolder001.Get());
+                pbHairStyle.BackgroundImage = Resources2.EyeIcon07;
             }
-            else if (InstanceHolder63.SelectedIndex(SubTypeComboBox) == 7)
+            else if (SubTypeComboBox.SelectedIndex == 7)
             {
-                BackgroundImageSetter.Set(pbHairStyle, InstanceHolder0312.Get());
+                pbHairStyle.BackgroundImage = Resources2.EyeIcon08;
             }
-            else if (InstanceHolder63.SelectedIndex(SubTypeComboBox) == 8)
+            else if (SubTypeComboBox.SelectedIndex == 8)
             {
-                BackgroundImageSetter.Set(pbHairStyle, InstanceHolder1362.Get());
+                pbHairStyle.BackgroundImage = Resources2.EyeIcon09;
             }
-            else if (InstanceHolder63.SelectedIndex(SubTypeComboBox) == 9)
+            else if (SubTypeComboBox.SelectedIndex == 9)
             {
-                BackgroundImageSetter.Set(pbHairStyle, InstanceHolder100.Get());
+                pbHairStyle.BackgroundImage = Resources2.EyeIcon10;
             }
-            else if (InstanceHolder63.SelectedIndex(SubTypeComboBox) == 10)
+            else if (SubTypeComboBox.SelectedIndex == 10)
             {
-                BackgroundImageSetter.Set(pbHairStyle, SingletonHolder042.Get());
+                pbHairStyle.BackgroundImage = Resources2.EyeIcon11;
             }
         }
     }

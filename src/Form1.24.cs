@@ -21,7 +21,7 @@ namespace PES_2017_Player_Editor
         /// The amount read by every step of ValidateStats_Click. That method never writes to it.
         /// </summary>
         /// <summary>
-        /// Read only by ApplyStarRating_Click, through StarControlAccessor.
+        /// Read only by ApplyStarRating_Click.
         /// </summary>
 
         /// <summary>
@@ -317,12 +317,11 @@ namespace PES_2017_Player_Editor
         private void ApplyStarRating_Click(
             object sender, EventArgs e)
         {
-            // The reading from starControl goes through SingletonHolder049.Convert before it is
-            // written. So numericUpDown44 receives the converted value, not the raw control value.
+            // The star control's int value is converted to decimal as it is written, so
+            // numericUpDown44 receives the same number.
             ControlWriter.SetValue(
                 numericUpDown44,
-                SingletonHolder049.Convert(
-                    StarControlAccessor.GetValue(starControl)));
+                starControl.Value);
         }
     }
 }

@@ -144,11 +144,11 @@ namespace PES_2017_Player_Editor
                 // The hint depends on the file path as it stands when the language is switched. A
                 // later change of path does not update the hint through this code. Both name tests
                 // lead to the same text, so swapping their order does not change the result.
-                if (SingletonHolder096.Matches(filePathTextBox.Text, StringResources.Get(1253)))
+                if (filePathTextBox.Text == StringResources.Get(1253))
                 {
                     metroTextBox03.Text = StringResources.Get(1263);
                 }
-                else if (SingletonHolder096.Matches(filePathTextBox.Text, StringResources.Get(1258)))
+                else if (filePathTextBox.Text == StringResources.Get(1258))
                 {
                     metroTextBox03.Text = StringResources.Get(1263);
                 }
@@ -330,11 +330,11 @@ namespace PES_2017_Player_Editor
 
                 // This is the same file-name test as in the first branch, but it sets this
                 // language's hints.
-                if (SingletonHolder096.Matches(filePathTextBox.Text, StringResources.Get(1253)))
+                if (filePathTextBox.Text == StringResources.Get(1253))
                 {
                     metroTextBox03.Text = StringResources.Get(1281);
                 }
-                else if (SingletonHolder096.Matches(filePathTextBox.Text, StringResources.Get(1258)))
+                else if (filePathTextBox.Text == StringResources.Get(1258))
                 {
                     metroTextBox03.Text = StringResources.Get(1281);
                 }

@@ -31,7 +31,7 @@ namespace PES_2017_Player_Editor
             InitializeComponent();
             // Must follow InitializeComponent, since metroStyleManager1 is only created there and
             // is null before it.
-            Styles.SetTheme(this, metroStyleManager1);
+            this.StyleManager = metroStyleManager1;
         }
 
 

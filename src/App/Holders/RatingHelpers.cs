@@ -30,5 +30,4 @@ namespace App.Holders
 	}
 	internal static class SingletonHolder134 { internal static decimal Combine(decimal a, decimal b) => a + b; }
 	internal static class InstanceHolder042 { internal static decimal Combine(decimal a, decimal b) => a - b; }
-	internal static class StarControlAccessor { internal static int GetValue(PES_2017_Player_Editor.QuatenoStarControl s) => s.Value; }
 }
