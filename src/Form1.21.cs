@@ -26,11 +26,11 @@ namespace PES_2017_Player_Editor
         {
             if (cbSlot1.SelectedIndex == 0)
             {
-                pbSlot1.Image = Resources2.RwfButtonA;
+                pbSlot1.Image = Resources.RwfButtonA;
             }
             else if (cbSlot1.SelectedIndex == 1)
             {
-                pbSlot1.Image = Resources2.RwfButtonB;
+                pbSlot1.Image = Resources.RwfButtonB;
             }
             else if (cbSlot1.SelectedIndex == 2)
             {
@@ -44,11 +44,11 @@ namespace PES_2017_Player_Editor
         {
             if (cbSlot2.SelectedIndex == 0)
             {
-                pbSlot2.Image = Resources2.RmfButtonA;
+                pbSlot2.Image = Resources.RmfButtonA;
             }
             else if (cbSlot2.SelectedIndex == 1)
             {
-                pbSlot2.Image = Resources2.RmfButtonB;
+                pbSlot2.Image = Resources.RmfButtonB;
             }
             else if (cbSlot2.SelectedIndex == 2)
             {
@@ -60,11 +60,11 @@ namespace PES_2017_Player_Editor
         {
             if (cbSlot3.SelectedIndex == 0)
             {
-                pbSlot3.Image = Resources2.RbButtonA;
+                pbSlot3.Image = Resources.RbButtonA;
             }
             else if (cbSlot3.SelectedIndex == 1)
             {
-                pbSlot3.Image = Resources2.RbButtonB;
+                pbSlot3.Image = Resources.RbButtonB;
             }
             else if (cbSlot3.SelectedIndex == 2)
             {
@@ -76,11 +76,11 @@ namespace PES_2017_Player_Editor
         {
             if (cbSlot4.SelectedIndex == 0)
             {
-                pbSlot4.Image = Resources2.GkButtonA;
+                pbSlot4.Image = Resources.GkButtonA;
             }
             else if (cbSlot4.SelectedIndex == 1)
             {
-                pbSlot4.Image = Resources2.GkButtonB;
+                pbSlot4.Image = Resources.GkButtonB;
             }
             else if (cbSlot4.SelectedIndex == 2)
             {
@@ -92,11 +92,11 @@ namespace PES_2017_Player_Editor
         {
             if (cbSlot5.SelectedIndex == 0)
             {
-                pbSlot5.Image = Resources2.SsButtonA;
+                pbSlot5.Image = Resources.SsButtonA;
             }
             else if (cbSlot5.SelectedIndex == 1)
             {
-                pbSlot5.Image = Resources2.SsButtonB;
+                pbSlot5.Image = Resources.SsButtonB;
             }
             else if (cbSlot5.SelectedIndex == 2)
             {
@@ -108,11 +108,11 @@ namespace PES_2017_Player_Editor
         {
             if (cbSlot6.SelectedIndex == 0)
             {
-                pbSlot6.Image = Resources2.CbButtonA;
+                pbSlot6.Image = Resources.CbButtonA;
             }
             else if (cbSlot6.SelectedIndex == 1)
             {
-                pbSlot6.Image = Resources2.CbButtonB;
+                pbSlot6.Image = Resources.CbButtonB;
             }
             else if (cbSlot6.SelectedIndex == 2)
             {
@@ -124,11 +124,11 @@ namespace PES_2017_Player_Editor
         {
             if (cbSlot7.SelectedIndex == 0)
             {
-                pbSlot7.Image = Resources2.DmfButtonA;
+                pbSlot7.Image = Resources.DmfButtonA;
             }
             else if (cbSlot7.SelectedIndex == 1)
             {
-                pbSlot7.Image = Resources2.DmfButtonB;
+                pbSlot7.Image = Resources.DmfButtonB;
             }
             else if (cbSlot7.SelectedIndex == 2)
             {
@@ -142,11 +142,11 @@ namespace PES_2017_Player_Editor
             // must keep the same order as the other slots: two pictures, then none.
             if (ageCombo.SelectedIndex == 0)
             {
-                pbSlot8.Image = Resources2.AmfButtonA;
+                pbSlot8.Image = Resources.AmfButtonA;
             }
             else if (ageCombo.SelectedIndex == 1)
             {
-                pbSlot8.Image = Resources2.AmfButtonB;
+                pbSlot8.Image = Resources.AmfButtonB;
             }
             else if (ageCombo.SelectedIndex == 2)
             {
@@ -158,11 +158,11 @@ namespace PES_2017_Player_Editor
         {
             if (cbSlot9.SelectedIndex == 0)
             {
-                pbSlot9.Image = Resources2.CmfButtonA;
+                pbSlot9.Image = Resources.CmfButtonA;
             }
             else if (cbSlot9.SelectedIndex == 1)
             {
-                pbSlot9.Image = Resources2.CmfButtonB;
+                pbSlot9.Image = Resources.CmfButtonB;
             }
             else if (cbSlot9.SelectedIndex == 2)
             {
@@ -212,27 +212,27 @@ namespace PES_2017_Player_Editor
         {
             if (TypeComboBox.SelectedIndex == 0)
             {
-                pbSkinColor.BackgroundImage = Resources2.SkinIcon01;
+                pbSkinColor.BackgroundImage = Resources.SkinIcon01;
             }
             else if (TypeComboBox.SelectedIndex == 1)
             {
-                pbSkinColor.BackgroundImage = Resources2.SkinIcon02;
+                pbSkinColor.BackgroundImage = Resources.SkinIcon02;
             }
             else if (TypeComboBox.SelectedIndex == 2)
             {
-                pbSkinColor.BackgroundImage = Resources2.SkinIcon03;
+                pbSkinColor.BackgroundImage = Resources.SkinIcon03;
             }
             else if (TypeComboBox.SelectedIndex == 3)
             {
-                pbSkinColor.BackgroundImage = Resources2.SkinIcon04;
+                pbSkinColor.BackgroundImage = Resources.SkinIcon04;
             }
             else if (TypeComboBox.SelectedIndex == 4)
             {
-                pbSkinColor.BackgroundImage = Resources2.SkinIcon05;
+                pbSkinColor.BackgroundImage = Resources.SkinIcon05;
             }
             else if (TypeComboBox.SelectedIndex == 5)
             {
-                pbSkinColor.BackgroundImage = Resources2.SkinIcon06;
+                pbSkinColor.BackgroundImage = Resources.SkinIcon06;
             }
         }
 
@@ -244,47 +244,47 @@ namespace PES_2017_Player_Editor
         {
             if (SubTypeComboBox.SelectedIndex == 0)
             {
-                pbHairStyle.BackgroundImage = Resources2.EyeIcon01;
+                pbHairStyle.BackgroundImage = Resources.EyeIcon01;
             }
             else if (SubTypeComboBox.SelectedIndex == 1)
             {
-                pbHairStyle.BackgroundImage = Resources2.EyeIcon02;
+                pbHairStyle.BackgroundImage = Resources.EyeIcon02;
             }
             else if (SubTypeComboBox.SelectedIndex == 2)
             {
-                pbHairStyle.BackgroundImage = Resources2.EyeIcon03;
+                pbHairStyle.BackgroundImage = Resources.EyeIcon03;
             }
             else if (SubTypeComboBox.SelectedIndex == 3)
             {
-                pbHairStyle.BackgroundImage = Resources2.EyeIcon04;
+                pbHairStyle.BackgroundImage = Resources.EyeIcon04;
             }
             else if (SubTypeComboBox.SelectedIndex == 4)
             {
-                pbHairStyle.BackgroundImage = Resources2.EyeIcon05;
+                pbHairStyle.BackgroundImage = Resources.EyeIcon05;
             }
             else if (SubTypeComboBox.SelectedIndex == 5)
             {
-                pbHairStyle.BackgroundImage = Resources2.EyeIcon06;
+                pbHairStyle.BackgroundImage = Resources.EyeIcon06;
             }
             else if (SubTypeComboBox.SelectedIndex == 6)
             {
-                pbHairStyle.BackgroundImage = Resources2.EyeIcon07;
+                pbHairStyle.BackgroundImage = Resources.EyeIcon07;
             }
             else if (SubTypeComboBox.SelectedIndex == 7)
             {
-                pbHairStyle.BackgroundImage = Resources2.EyeIcon08;
+                pbHairStyle.BackgroundImage = Resources.EyeIcon08;
             }
             else if (SubTypeComboBox.SelectedIndex == 8)
             {
-                pbHairStyle.BackgroundImage = Resources2.EyeIcon09;
+                pbHairStyle.BackgroundImage = Resources.EyeIcon09;
             }
             else if (SubTypeComboBox.SelectedIndex == 9)
             {
-                pbHairStyle.BackgroundImage = Resources2.EyeIcon10;
+                pbHairStyle.BackgroundImage = Resources.EyeIcon10;
             }
             else if (SubTypeComboBox.SelectedIndex == 10)
             {
-                pbHairStyle.BackgroundImage = Resources2.EyeIcon11;
+                pbHairStyle.BackgroundImage = Resources.EyeIcon11;
             }
         }
     }

@@ -219,11 +219,11 @@ namespace PES_2017_Player_Editor
            
             
             if (!flag) {
-                pictureBox04.Image = Resources2.LwfButtonA;
+                pictureBox04.Image = Resources.LwfButtonA;
             } else {
                 flag = !(metroComboBox06.SelectedIndex == 1);
                 if (!flag) {
-                    pictureBox04.Image = Resources2.LwfButtonB;
+                    pictureBox04.Image = Resources.LwfButtonB;
                 } else {
                     flag = !(metroComboBox06.SelectedIndex == 2);
                     if (!flag) {
@@ -241,12 +241,12 @@ namespace PES_2017_Player_Editor
             
             bool flag = !(metroComboBox07.SelectedIndex == 0);
             if (!flag) {
-                pictureBox02.Image = Resources2.CfButtonA;
+                pictureBox02.Image = Resources.CfButtonA;
             } else {
                 
                 flag = !(metroComboBox07.SelectedIndex == 1);
                 if (!flag) {
-                    pictureBox02.Image = Resources2.CfButtonB;
+                    pictureBox02.Image = Resources.CfButtonB;
                 } else {
                     
                     flag = !(metroComboBox07.SelectedIndex == 2);
@@ -269,14 +269,14 @@ namespace PES_2017_Player_Editor
 
             if (!flag) {
                 
-                footPicture.Image = Resources2.LmfButtonA;
+                footPicture.Image = Resources.LmfButtonA;
             } else {
                 flag = !(footCombo.SelectedIndex == 1);
                
                 
                 if (!flag) {
                     
-                    footPicture.Image = Resources2.LmfButtonB;
+                    footPicture.Image = Resources.LmfButtonB;
                 } else {
                     flag = !(footCombo.SelectedIndex == 2);
                     if (!flag) {
@@ -296,11 +296,11 @@ namespace PES_2017_Player_Editor
             bool flag = !(metroComboBox09.SelectedIndex == 0);
             if (!flag) {
                 
-                pictureBox08.Image = Resources2.LbButtonA;
+                pictureBox08.Image = Resources.LbButtonA;
             } else {
                 flag = !(metroComboBox09.SelectedIndex == 1);
                 if (!flag) {
-                    pictureBox08.Image = Resources2.LbButtonB;
+                    pictureBox08.Image = Resources.LbButtonB;
                 } else {
                     flag = !(metroComboBox09.SelectedIndex == 2);
                     if (!flag) {

@@ -199,8 +199,8 @@ namespace PES_2017_Player_Editor
 
             // Both fonts are 10 pt. They are built once from embedded font data and kept in fields
             // for reuse; by the family's name, since libgdiplus cannot measure a private family.
-            this.ROBOTO_MEDIUM_12 = new Font(this.LoadFontFamily(Resources2.F_regular).Name, 10f);
-            this.ROBOTO_BOLD_12 = new Font(this.LoadFontFamily(Resources2.F_bold).Name, 10f);
+            this.ROBOTO_MEDIUM_12 = new Font(this.LoadFontFamily(Resources.F_regular).Name, 10f);
+            this.ROBOTO_BOLD_12 = new Font(this.LoadFontFamily(Resources.F_bold).Name, 10f);
             this.resultsList.Font = this.ROBOTO_MEDIUM_12;
             this.mainMenuStrip.Font = this.ROBOTO_MEDIUM_12;
             this.statusLabel.Text = "";
