@@ -26,7 +26,7 @@ namespace PES_2017_Player_Editor
 			}
 		}
 
-		private void CountStatChanges(object sender, EventArgs e)
+		private void StepGaugeTowardsRatings(object sender, EventArgs e)
 		{
 			// A changed control steps one towards its rating, however far its value moved.
 			if (RangeValidator.IsDifferent(this.dataLoader.Value3, this.firstUpDown.Value))

@@ -918,10 +918,10 @@ namespace PES_2017_Player_Editor
 				decimal lookupValue;
 				if (Path.GetFileName(Application.ExecutablePath) == StringResources.Get(1))
 				{
-					Ini.IniFile iniFile = new Ini.IniFile(DecodedTextOne);
+					Ini.IniFile iniFile = new Ini.IniFile(NationalityIniOne);
 					lookupValue = numericUpDown38.Value;
 					metroComboBox02.Text = iniFile.IniReadValue(StringResources.Get(1552), lookupValue.ToString());
-					Ini.IniFile iniFile2 = new Ini.IniFile(DecodedTextOne);
+					Ini.IniFile iniFile2 = new Ini.IniFile(NationalityIniOne);
 					// itemCountNumeric is not set in this method, so this key is whatever the
 					// control already holds.
 					lookupValue = itemCountNumeric.Value;
@@ -929,10 +929,10 @@ namespace PES_2017_Player_Editor
 				}
 				else if (Path.GetFileName(Application.ExecutablePath) == StringResources.Get(4))
 				{
-					Ini.IniFile iniFile3 = new Ini.IniFile(DecodedTextTwo);
+					Ini.IniFile iniFile3 = new Ini.IniFile(NationalityIniTwo);
 					lookupValue = numericUpDown38.Value;
 					metroComboBox02.Text = iniFile3.IniReadValue(StringResources.Get(1552), lookupValue.ToString());
-					Ini.IniFile iniFile4 = new Ini.IniFile(DecodedTextTwo);
+					Ini.IniFile iniFile4 = new Ini.IniFile(NationalityIniTwo);
 					lookupValue = itemCountNumeric.Value;
 					metroComboBox04.Text = iniFile4.IniReadValue(StringResources.Get(1552), lookupValue.ToString());
 				}

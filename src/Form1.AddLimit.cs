@@ -14,7 +14,7 @@ namespace PES_2017_Player_Editor
         /// wrote, so it combines the shared value into the current contents again, not into the
         /// values first loaded.
         /// </summary>
-        private void ValidateStats(object sender, EventArgs e)
+        private void AddLimitToRatings(object sender, EventArgs e)
         {
             // withinLimit holds the negation of RangeValidator.Check. It is false exactly when
             // Check returns true for the combined value against 99, so the name does not describe

@@ -31,7 +31,7 @@ namespace PES_2017_Player_Editor
         /// exception inside the outer try, including a non-numeric or overflowing index, ends the
         /// method with its message shown.
         /// </summary>
-        private void PatchPlayerFile(object sender, EventArgs e)
+        private void ExportPlayer(object sender, EventArgs e)
         {
             try
             {

@@ -76,7 +76,7 @@ namespace PES_2017_Player_Editor
 
 
 
-        private void OpenMainForm(object sender, EventArgs e)
+        private void OpenBinCheck(object sender, EventArgs e)
         {
             Form5 BinCheck = new Form5();
             BinCheck.Show();
@@ -88,7 +88,7 @@ namespace PES_2017_Player_Editor
             Process.Start(Path.Combine(Application.StartupPath, "Help.pdf"));
         }
 
-        private void OpenChildForm(object sender, EventArgs e)
+        private void OpenAbout(object sender, EventArgs e)
         {
             Form2 About = new Form2();
             About.Show();
@@ -99,13 +99,13 @@ namespace PES_2017_Player_Editor
             ClipboardTextBox.Text = Clipboard.GetText();
         }
 
-        private void ShowStats(object sender, EventArgs e)
+        private void OpenSettings(object sender, EventArgs e)
         {
             SettingsForm MS = new SettingsForm();
             MS.Show();
         }
 
-        private void NumericValueChanged(object sender, EventArgs e)
+        private void StepOverallCounter(object sender, EventArgs e)
         {
             // Each call advances the counter by one. The timer stops only when the counter exactly
             // equals the number shown in metroLabel44.

@@ -13,7 +13,7 @@ namespace PES_2017_Player_Editor
 {
     public partial class Form1 : MetroForm
     {
-        private void OnFormLoad(object sender, EventArgs e)
+        private void ShowSelectedPlayer(object sender, EventArgs e)
         {
             numericUpDown35.Value = 0;
             loadProgressBar.Value = 0;
@@ -177,16 +177,16 @@ namespace PES_2017_Player_Editor
             {
                 // The key is the control's decimal value as text. A missing key returns whatever
                 // the IniFile class gives back.
-                IniFile firstIni = new IniFile(DecodedTextOne);
+                IniFile firstIni = new IniFile(NationalityIniOne);
                 metroComboBox02.Text = firstIni.IniReadValue(StringResources.Get(1552), numericUpDown38.Value.ToString());
-                IniFile secondIni = new IniFile(DecodedTextOne);
+                IniFile secondIni = new IniFile(NationalityIniOne);
                 metroComboBox04.Text = secondIni.IniReadValue(StringResources.Get(1552), itemCountNumeric.Value.ToString());
             }
             else if (language == StringResources.Get(4))
             {
-                IniFile firstIni = new IniFile(DecodedTextTwo);
+                IniFile firstIni = new IniFile(NationalityIniTwo);
                 metroComboBox02.Text = firstIni.IniReadValue(StringResources.Get(1552), numericUpDown38.Value.ToString());
-                IniFile secondIni = new IniFile(DecodedTextTwo);
+                IniFile secondIni = new IniFile(NationalityIniTwo);
                 metroComboBox04.Text = secondIni.IniReadValue(StringResources.Get(1552), itemCountNumeric.Value.ToString());
             }
 

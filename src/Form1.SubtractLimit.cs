@@ -13,12 +13,12 @@ namespace PES_2017_Player_Editor
     public partial class Form1 : MetroFramework.Forms.MetroForm
     {
         /// <summary>
-        /// Rating fields updated by ValidateStats_Click, together with the other NumericUpDown
+        /// Rating fields updated by SubtractLimitFromRatings, together with the other NumericUpDown
         /// fields below. The order they are processed in follows the method body, not the order
         /// they are declared in.
         /// </summary>
         /// <summary>
-        /// The amount read by every step of ValidateStats_Click. That method never writes to it.
+        /// The amount read by every step of SubtractLimitFromRatings. That method never writes to it.
         /// </summary>
         /// <summary>
         /// Read only by ApplyStarRating_Click.
@@ -30,7 +30,7 @@ namespace PES_2017_Player_Editor
         /// rest are still processed. limitBox is read afresh in every step but never written here,
         /// so every field is combined with the same amount.
         /// </summary>
-        private void ValidateStats_Click(
+        private void SubtractLimitFromRatings(
             object sender, EventArgs e)
         {
             // The combined value of this field and limitBox is tested against the fixed threshold

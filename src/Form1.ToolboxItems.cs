@@ -21,11 +21,11 @@ namespace PES_2017_Player_Editor
 		/// <summary>
 		/// Paths resolve beside the executable, not the working directory.
 		/// </summary>
-		private string DecodedTextOne = Path.Combine(Application.StartupPath, StringResources.Get(20549));
+		private string NationalityIniOne = Path.Combine(Application.StartupPath, StringResources.Get(20549));
 
-		private string DecodedTextTwo = Path.Combine(Application.StartupPath, StringResources.Get(20590));
+		private string NationalityIniTwo = Path.Combine(Application.StartupPath, StringResources.Get(20590));
 
-		private string DecodedTextThree = Path.Combine(Application.StartupPath, StringResources.Get(20631));
+		private string NationalityIniThree = Path.Combine(Application.StartupPath, StringResources.Get(20631));
 
 		private Encoding TextEncoding = Encoding.UTF8;
 
