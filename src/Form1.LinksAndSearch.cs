@@ -34,7 +34,7 @@ namespace PES_2017_Player_Editor
 			// The typed text is appended to the resource prefix, and the shell opens the result
 			// with its default handler.
 			string twitterLink = StringResources.Get(8720) + downloadUrlBox.Text;
-			System.Diagnostics.Process btnLink = System.Diagnostics.Process.Start(twitterLink);
+			System.Diagnostics.Process.Start(twitterLink);
 		}
 
 		/// <summary>
@@ -44,7 +44,7 @@ namespace PES_2017_Player_Editor
 		{
 			if (metroTextBox02.Text == "") return;
 			string lnkHome = StringResources.Get(8720) + metroTextBox02.Text;
-			System.Diagnostics.Process lnkHomePage = System.Diagnostics.Process.Start(lnkHome);
+			System.Diagnostics.Process.Start(lnkHome);
 		}
 
 		/// <summary>

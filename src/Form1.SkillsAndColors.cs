@@ -6,7 +6,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using Countriess;
 using ICSharpCode.SharpZipLib.GZip;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System.Drawing;
 
 namespace PES_2017_Player_Editor {
@@ -84,31 +83,31 @@ namespace PES_2017_Player_Editor {
         /// Values other than 1–4 leave the previous BackColor in place.
         /// </summary>
         private void CycleRatingOne(object sender, EventArgs e) {
-            if (Conversions.ToDecimal(numRatingOne.Value) == new decimal(1)) {
+            if (numRatingOne.Value == new decimal(1)) {
                 numRatingOne.BackColor = Color.FromArgb(98, 48, 47);
             }
-            else if (Conversions.ToDecimal(numRatingOne.Value) == new decimal(2)) {
+            else if (numRatingOne.Value == new decimal(2)) {
                 numRatingOne.BackColor = Color.FromArgb(126, 119, 2);
             }
-            else if (Conversions.ToDecimal(numRatingOne.Value) == new decimal(3)) {
+            else if (numRatingOne.Value == new decimal(3)) {
                 numRatingOne.BackColor = Color.FromArgb(88, 131, 0);
             }
-            else if (Conversions.ToDecimal(numRatingOne.Value) == new decimal(4)) {
+            else if (numRatingOne.Value == new decimal(4)) {
                 numRatingOne.BackColor = Color.FromArgb(0, 117, 90);
             }
         }
 
         private void CycleRatingFour(object sender, EventArgs e) {
-            if (Conversions.ToDecimal(numRatingFour.Value) == new decimal(1)) {
+            if (numRatingFour.Value == new decimal(1)) {
                 numRatingFour.BackColor = Color.FromArgb(98, 48, 47);
             }
-            else if (Conversions.ToDecimal(numRatingFour.Value) == new decimal(2)) {
+            else if (numRatingFour.Value == new decimal(2)) {
                 numRatingFour.BackColor = Color.FromArgb(126, 119, 2);
             }
-            else if (Conversions.ToDecimal(numRatingFour.Value) == new decimal(3)) {
+            else if (numRatingFour.Value == new decimal(3)) {
                 numRatingFour.BackColor = Color.FromArgb(88, 131, 0);
             }
-            else if (Conversions.ToDecimal(numRatingFour.Value) == new decimal(4)) {
+            else if (numRatingFour.Value == new decimal(4)) {
                 numRatingFour.BackColor = Color.FromArgb(0, 117, 90);
             }
         }
@@ -118,16 +117,16 @@ namespace PES_2017_Player_Editor {
         /// here matches 1 there.
         /// </summary>
         private void CycleRatingTwo(object sender, EventArgs e) {
-            if (Conversions.ToDecimal(numRatingTwo.Value) == new decimal(5)) {
+            if (numRatingTwo.Value == new decimal(5)) {
                 numRatingTwo.BackColor = Color.FromArgb(98, 48, 47);
             }
-            else if (Conversions.ToDecimal(numRatingTwo.Value) == new decimal(6)) {
+            else if (numRatingTwo.Value == new decimal(6)) {
                 numRatingTwo.BackColor = Color.FromArgb(126, 119, 2);
             }
-            else if (Conversions.ToDecimal(numRatingTwo.Value) == new decimal(7)) {
+            else if (numRatingTwo.Value == new decimal(7)) {
                 numRatingTwo.BackColor = Color.FromArgb(88, 131, 0);
             }
-            else if (Conversions.ToDecimal(numRatingTwo.Value) == new decimal(8)) {
+            else if (numRatingTwo.Value == new decimal(8)) {
                 numRatingTwo.BackColor = Color.FromArgb(0, 117, 90);
             }
         }
@@ -136,13 +135,13 @@ namespace PES_2017_Player_Editor {
         /// There are only three steps here, so 2 takes the colour that 3 gets in the first rating.
         /// </summary>
         private void CycleRatingThree(object sender, EventArgs e) {
-            if (Conversions.ToDecimal(numRatingThree.Value) == new decimal(1)) {
+            if (numRatingThree.Value == new decimal(1)) {
                 numRatingThree.BackColor = Color.FromArgb(98, 48, 47);
             }
-            else if (Conversions.ToDecimal(numRatingThree.Value) == new decimal(2)) {
+            else if (numRatingThree.Value == new decimal(2)) {
                 numRatingThree.BackColor = Color.FromArgb(88, 131, 0);
             }
-            else if (Conversions.ToDecimal(numRatingThree.Value) == new decimal(3)) {
+            else if (numRatingThree.Value == new decimal(3)) {
                 numRatingThree.BackColor = Color.FromArgb(0, 117, 90);
             }
         }
@@ -150,7 +149,7 @@ namespace PES_2017_Player_Editor {
         private void OpenGameFolder(object sender, EventArgs e) {
             // The path is resolved against the executable's folder. Process.Start throws if the
             // file is absent, and the returned Process is not used.
-            var ret = Process.Start(Application.StartupPath + "\\" + "C-Totem 4.4.3.0 - By WelteVia\\C-Totem.exe");
+            Process.Start(Application.StartupPath + "\\" + "C-Totem 4.4.3.0 - By WelteVia\\C-Totem.exe");
         }
 
         private void SetHelpTooltip(object sender, EventArgs e) {
@@ -163,13 +162,13 @@ namespace PES_2017_Player_Editor {
             // Each value falls into a band: 95 and up, 90–94, 80–89, 70–79, 60–69, and everything
             // lower. For example, 85 gives (171,254,14) and 59.5 gives (232,53,59). Every value
             // gets a colour.
-            var returnColor = ((decimal)numColorSpinnerOne.Value >= new decimal(95)) ? Color.FromArgb(0, 249, 136) : ((((decimal)numColorSpinnerOne.Value >= new decimal(90)) & ((decimal)numColorSpinnerOne.Value < new decimal(95))) ? Color.FromArgb(87, 255, 66) : ((((decimal)numColorSpinnerOne.Value >= new decimal(80)) & ((decimal)numColorSpinnerOne.Value < new decimal(90))) ? Color.FromArgb(171, 254, 14) : ((((decimal)numColorSpinnerOne.Value >= new decimal(70)) & ((decimal)numColorSpinnerOne.Value < new decimal(80))) ? Color.FromArgb(233, 217, 7) : ((((decimal)numColorSpinnerOne.Value >= new decimal(60)) & ((decimal)numColorSpinnerOne.Value < new decimal(70))) ? Color.FromArgb(226, 166, 10) : Color.FromArgb(232, 53, 59)))));
+            var returnColor = (numColorSpinnerOne.Value >= new decimal(95)) ? Color.FromArgb(0, 249, 136) : (((numColorSpinnerOne.Value >= new decimal(90)) & (numColorSpinnerOne.Value < new decimal(95))) ? Color.FromArgb(87, 255, 66) : (((numColorSpinnerOne.Value >= new decimal(80)) & (numColorSpinnerOne.Value < new decimal(90))) ? Color.FromArgb(171, 254, 14) : (((numColorSpinnerOne.Value >= new decimal(70)) & (numColorSpinnerOne.Value < new decimal(80))) ? Color.FromArgb(233, 217, 7) : (((numColorSpinnerOne.Value >= new decimal(60)) & (numColorSpinnerOne.Value < new decimal(70))) ? Color.FromArgb(226, 166, 10) : Color.FromArgb(232, 53, 59)))));
             currentColor.BackColor = returnColor;
         }
 
         private void UpdateColorTwo(object sender, EventArgs e) {
             var currentColor = numColorSpinnerTwo;
-            var returnColor = ((decimal)numColorSpinnerTwo.Value >= new decimal(95)) ? Color.FromArgb(0, 249, 136) : ((((decimal)numColorSpinnerTwo.Value >= new decimal(90)) & ((decimal)numColorSpinnerTwo.Value < new decimal(95))) ? Color.FromArgb(87, 255, 66) : ((((decimal)numColorSpinnerTwo.Value >= new decimal(80)) & ((decimal)numColorSpinnerTwo.Value < new decimal(90))) ? Color.FromArgb(171, 254, 14) : ((((decimal)numColorSpinnerTwo.Value >= new decimal(70)) & ((decimal)numColorSpinnerTwo.Value < new decimal(80))) ? Color.FromArgb(233, 217, 7) : ((((decimal)numColorSpinnerTwo.Value >= new decimal(60)) & ((decimal)numColorSpinnerTwo.Value < new decimal(70))) ? Color.FromArgb(226, 166, 10) : Color.FromArgb(232, 53, 59)))));
+            var returnColor = (numColorSpinnerTwo.Value >= new decimal(95)) ? Color.FromArgb(0, 249, 136) : (((numColorSpinnerTwo.Value >= new decimal(90)) & (numColorSpinnerTwo.Value < new decimal(95))) ? Color.FromArgb(87, 255, 66) : (((numColorSpinnerTwo.Value >= new decimal(80)) & (numColorSpinnerTwo.Value < new decimal(90))) ? Color.FromArgb(171, 254, 14) : (((numColorSpinnerTwo.Value >= new decimal(70)) & (numColorSpinnerTwo.Value < new decimal(80))) ? Color.FromArgb(233, 217, 7) : (((numColorSpinnerTwo.Value >= new decimal(60)) & (numColorSpinnerTwo.Value < new decimal(70))) ? Color.FromArgb(226, 166, 10) : Color.FromArgb(232, 53, 59)))));
             currentColor.BackColor = returnColor;
         }
     }
