@@ -29,23 +29,23 @@ namespace PES_2017_Player_Editor
 		private void StepGaugeTowardsRatings(object sender, EventArgs e)
 		{
 			// A changed control steps one towards its rating, however far its value moved.
-			if (RangeValidator.IsDifferent(this.dataLoader.Value3, this.firstUpDown.Value))
+			if (this.dataLoader.Value3 != this.firstUpDown.Value)
 			{
 				this.dataLoader.Value3 += this.dataLoader.Value3 < this.firstUpDown.Value ? 1L : -1L;
 			}
-			if (RangeValidator.IsDifferent(this.dataLoader.Value4, this.RatingUpDown1.Value))
+			if (this.dataLoader.Value4 != this.RatingUpDown1.Value)
 			{
 				this.dataLoader.Value4 += this.dataLoader.Value4 < this.RatingUpDown1.Value ? 1L : -1L;
 			}
-			if (RangeValidator.IsDifferent(this.dataLoader.Value2, this.fourthUpDown.Value))
+			if (this.dataLoader.Value2 != this.fourthUpDown.Value)
 			{
 				this.dataLoader.Value2 += this.dataLoader.Value2 < this.fourthUpDown.Value ? 1L : -1L;
 			}
-			if (RangeValidator.IsDifferent(this.dataLoader.Value5, this.RatingUpDown3.Value))
+			if (this.dataLoader.Value5 != this.RatingUpDown3.Value)
 			{
 				this.dataLoader.Value5 += this.dataLoader.Value5 < this.RatingUpDown3.Value ? 1L : -1L;
 			}
-			if (RangeValidator.IsDifferent(this.dataLoader.Value1, this.minSpeedValue.Value))
+			if (this.dataLoader.Value1 != this.minSpeedValue.Value)
 			{
 				this.dataLoader.Value1 += this.dataLoader.Value1 < this.minSpeedValue.Value ? 1L : -1L;
 			}
@@ -54,12 +54,12 @@ namespace PES_2017_Player_Editor
 			// call.
 			if (this.categoryCombo.SelectedIndex == 0)
 			{
-				if (RangeValidator.IsDifferent(this.dataLoader.Value6, this.RatingSpinner5.Value))
+				if (this.dataLoader.Value6 != this.RatingSpinner5.Value)
 				{
 					this.dataLoader.Value6 += this.dataLoader.Value6 < this.RatingSpinner5.Value ? 1L : -1L;
 				}
 			}
-			if (this.categoryCombo.SelectedIndex != 0 && RangeValidator.IsDifferent(this.dataLoader.Value6, this.RatingUpDown6.Value))
+			if (this.categoryCombo.SelectedIndex != 0 && this.dataLoader.Value6 != this.RatingUpDown6.Value)
 			{
 				this.dataLoader.Value6 += this.dataLoader.Value6 < this.RatingUpDown6.Value ? 1L : -1L;
 			}

@@ -23,11 +23,7 @@ namespace PES_2017_Player_Editor
 
 namespace App.Holders
 {
-	internal static class RangeValidator
-	{
-		internal static bool Check(decimal v, decimal max) => v <= max;
-		internal static bool IsDifferent(decimal a, decimal b) => a != b;
-	}
+	internal static class RangeValidator { internal static bool Check(decimal v, decimal max) => v <= max; }
 	internal static class SingletonHolder134 { internal static decimal Combine(decimal a, decimal b) => a + b; }
 	internal static class InstanceHolder042 { internal static decimal Combine(decimal a, decimal b) => a - b; }
 }
